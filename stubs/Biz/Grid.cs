@@ -1,0 +1,96 @@
+// Stand-in for the client platform (Biz.Control): the list grid, its table style and its columns,
+// with the column help that fills a picked account into the row.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using Zalsatix.GS.Public.Biz.Client;
+using Zalsatix.GS.Public.Focus.GuiControl;
+
+namespace Zalsatix.GS.Public.Biz.Control
+{
+    public class DataGridEx : DataGrid
+    {
+        /// <summary>The platform's help definitions: a help name and the id, code and name columns it lists.</summary>
+        private static readonly Dictionary<string, string> HelpTables = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+            { "ZJZH", "ZJZH_ZHNM,ZJZH_ZHBH,ZJZH_MC" }
+        };
+
+        public bool AutoShowNewRow { get; set; }
+        public bool EnterKeySupport { get; set; }
+        public bool FullRowSelect { get; set; }
+        public bool HoverRow { get; set; }
+        public bool NeedBorder { get; set; }
+        public bool NeedOrder { get; set; }
+        public bool NeedSort { get; set; }
+        public bool ShowContextMenu { get; set; }
+        public bool ShowRowSequenceNumber { get; set; }
+        public bool ShowSelectAllMenu { get; set; }
+        public bool ShowSelectCancelMenu { get; set; }
+        public string StandardParameter { get; set; }
+
+        public event HelpResultInfoHandler HelpBefore;
+        public event HelpResultInfoHandler Help;
+
+        /// <summary>The number of rows of the bound list.</summary>
+        public int RowsCount
+        {
+            get
+            {
+                if (DataSource == null || BindingContext == null) return 0;
+                return BindingContext[DataSource, DataMember].Count;
+            }
+        }
+
+        /// <summary>Opens the help list of the current cell's column (F2 or double-click on a help column).</summary>
+        public void ShowHelp()
+        {
+            if (TableStyles.Count == 0 || CurrentCell.ColumnNumber < 0) return;
+            var column = TableStyles[0].GridColumnStyles[CurrentCell.ColumnNumber] as DataGridTextBoxColumnEx;
+            string fields;
+            if (column == null || !column.NeedHelp || !HelpTables.TryGetValue(column.HelpName ?? "", out fields)) return;
+            var args = new HelpResultInfoArgs { ColumnName = column.MappingName };
+            if (HelpBefore != null) HelpBefore(this, args);
+            string table = column.HelpName;
+            string sql = "SELECT " + fields + " FROM " + table;
+            if (!string.IsNullOrEmpty(column.HelpWhere) && column.HelpWhere.Trim().Length > 0) sql += " WHERE (" + column.HelpWhere + ")";
+            DataRow pick = HelpForm.Choose(table, PubFunctionClient.Current.ExecSQL(sql).Tables[0], FindForm());
+            if (pick == null) return;
+            args.HelpResult = new[] { new HelpResultInfo { Oid = pick[0].ToString(), Code = pick[1].ToString(), Name = pick[2].ToString() } };
+            if (Help != null) Help(this, args);
+            Refresh();
+        }
+
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData == Keys.F2) { ShowHelp(); return true; }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+    }
+
+    public class DataGridExTableStyle : DataGridTableStyle
+    {
+    }
+
+    public class DataGridTextBoxColumnEx : DataGridTextBoxColumn
+    {
+        public string CodeField { get; set; }
+        public bool ContextMenuEnabled { get; set; }
+        public string CustomFormat { get; set; }
+        public string EditText { get { return TextBox.Text; } set { TextBox.Text = value; } }
+        public bool FilterField { get; set; }
+        public string HelpCode { get; set; }
+        public string HelpFiscalYear { get; set; }
+        public string HelpName { get; set; }
+        public string HelpQueryWhere { get; set; }
+        public string HelpWhere { get; set; }
+        public TextboxInputType InputType { get; set; }
+        public bool IsNum { get; set; }
+        public int MaxLength { get; set; }
+        public bool NeedHelp { get; set; }
+        public string StandardParameter { get; set; }
+        public string Text { get { return HeaderText; } set { HeaderText = value; } }
+        public bool Visible { get; set; } = true;
+    }
+}
