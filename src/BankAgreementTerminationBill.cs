@@ -1384,11 +1384,11 @@ namespace Zalsatix.Deposit.Control
 				string BZBH = ss[5];
 				string CQLX = ss[6];
 
-				strRe = Zalsatix.ZJGL_ZJ.XY.Control.WSClient.ZJXYPubClient.GetSrv().ZJXYBPLCX("1","",DWBH,DWBH1,DWMC,CZLC,BZBH,CQLX,out pds,out Messages);
+				strRe = Zalsatix.ZJGL_ZJ.XY.Control.WSClient.ZJXYPubClient.GetSrv().ZJXYBPLCX("1","",DWBH,DWBH1,DWMC,CZLC,BZBH,CQLX,ref pds,ref Messages);
 			}
 			else if(lcflag == "1")
 			{
-				strRe = Zalsatix.ZJGL_ZJ.XY.Control.WSClient.ZJXYPubClient.GetSrv().ZJXYBPLCX("",where,"","","","","","",out pds,out Messages);
+				strRe = Zalsatix.ZJGL_ZJ.XY.Control.WSClient.ZJXYPubClient.GetSrv().ZJXYBPLCX("",where,"","","","","","",ref pds,ref Messages);
 			}
 
 			if(strRe =="1")

@@ -1656,11 +1656,11 @@ namespace Zalsatix.Deposit.Control
                 string v_sXYBH = vs_where[4];
                 string v_sCCZH = vs_where[5];
                 string v_XYZT = vs_where[6];
-                vsRet = Zalsatix.ZJGL_ZJ.XY.Control.WSClient.ZJXYPubClient.GetSrv().ZJXYBPLCX("1", "", v_psCurZJJGBH, v_mDWBH, v_mDWMC, v_sXYBH, v_sCCZH, v_XYZT, out pds, out vsMessage);
+                vsRet = Zalsatix.ZJGL_ZJ.XY.Control.WSClient.ZJXYPubClient.GetSrv().ZJXYBPLCX("1", "", v_psCurZJJGBH, v_mDWBH, v_mDWMC, v_sXYBH, v_sCCZH, v_XYZT, ref pds, ref vsMessage);
             }
             else if (lcflag == "1")
             {
-                vsRet = Zalsatix.ZJGL_ZJ.XY.Control.WSClient.ZJXYPubClient.GetSrv().ZJXYBPLCX("", this.where, "", "", "", "", "", "", out pds, out vsMessage);
+                vsRet = Zalsatix.ZJGL_ZJ.XY.Control.WSClient.ZJXYPubClient.GetSrv().ZJXYBPLCX("", this.where, "", "", "", "", "", "", ref pds, ref vsMessage);
             }
             if (vsRet == "1")//成功
             {

@@ -1325,11 +1325,11 @@ namespace Zalsatix.Deposit.Control {
 
 				// The first argument "1" asks for a list built from the split fields. When LcFlag
 				// is "1", the second call passes Where as one whole condition instead.
-				vstate = ZJXYPubClient.GetSrv().ZJXYBPLCX("1","",JGBH,DWBH,DWMC,ZZCS,ywsh,JEFROM,JETO,out pds,out vsErrMsg);
+				vstate = ZJXYPubClient.GetSrv().ZJXYBPLCX("1","",JGBH,DWBH,DWMC,ywsh,JEFROM,JETO,ref pds,ref vsErrMsg);
 			}
 			else if(lcflag=="1")
 			{
-				vstate = ZJXYPubClient.GetSrv().ZJXYBPLCX("",where,"","","","","","","",out pds,out vsErrMsg);
+				vstate = ZJXYPubClient.GetSrv().ZJXYBPLCX("",where,"","","","","","",ref pds,ref vsErrMsg);
 			}
 			// Only "1" hands the result to the grid. A "-1" shows the error and returns, and any
 			// other value falls through without a new data set.

@@ -1398,14 +1398,14 @@ namespace Zalsatix.Deposit.Control
                 string userid = strarr[6]; //userID
 
                 vsResult = Zalsatix.ZJGL_ZJ.XY.Control.WSClient.ZJXYPubClient.GetSrv().ZJXYBPLCX("1",
-                    "", zjjgbh, dwbh, dwmc, where, dwqx, userid, out pds, out vsMessageText);
+                    "", zjjgbh, dwbh, dwmc, where, dwqx, userid, ref pds, ref vsMessageText);
             }
             else if (this.LcFlag == "1")
             {
                 // With LcFlag "1" the whole Where string goes to the service as the second
                 // argument and every positional argument is left empty.
                 vsResult = Zalsatix.ZJGL_ZJ.XY.Control.WSClient.ZJXYPubClient.GetSrv().ZJXYBPLCX("",
-                    this.Where, "", "", "", "", "", "", out pds, out vsMessageText);
+                    this.Where, "", "", "", "", "", "", ref pds, ref vsMessageText);
             }
             // The service returns "1" on success and "-1" on failure; any other result leaves the
             // grid data unchanged but still runs the formatting below.

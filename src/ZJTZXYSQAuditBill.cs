@@ -1527,11 +1527,11 @@ namespace Zalsatix.Deposit.Control
                 string strXYZT = whereStr[4];
                 string dateBegin = whereStr[5];
                 string dateEnd = whereStr[6];
-                vsRet = ZJXYPubClient.GetSrv().ZJXYBPLCX("1", "", strZJJGBH, strDWBH, strDWMC, strXYZT, dateBegin, dateEnd, out pds, out strMsg);
+                vsRet = ZJXYPubClient.GetSrv().ZJXYBPLCX("1", "", strZJJGBH, strDWBH, strDWMC, strXYZT, dateBegin, dateEnd, ref pds, ref strMsg);
             }
             else if (lcflag == "1")
             {
-                vsRet = ZJXYPubClient.GetSrv().ZJXYBPLCX("", @where, "", "", "", "", "", "", out pds, out strMsg);
+                vsRet = ZJXYPubClient.GetSrv().ZJXYBPLCX("", @where, "", "", "", "", "", "", ref pds, ref strMsg);
             }
             if (vsRet == "1")
             {

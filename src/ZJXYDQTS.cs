@@ -525,7 +525,7 @@ namespace Zalsatix.Deposit.Control
 			string errInfo = "";
 			// Only a return of "1" sets the table name and formatted columns; "-1" shows the
 			// error, and any other value leaves pds unformatted with no message.
-			string ds = ZJXYPubClient.GetSrv().ZJXYBPLCX("2", "", strJg, strDw, lxbh, "04", "", ldateTime, out pds, out errInfo);
+			string ds = ZJXYPubClient.GetSrv().ZJXYBPLCX("2", "", strJg, strDw, lxbh, "04", "", ldateTime, ref pds, ref errInfo);
 
 			if (ds == "1")
 			{

@@ -1025,7 +1025,7 @@ namespace Zalsatix.Deposit.Control
 			{
 				// In view mode only the primary key filters the query. The agency and unit fields
 				// stay unset.
-				resultValue = Zalsatix.ZJGL_ZJ.XY.Control.WSClient.ZJXYPubClient.GetSrv().ZJXYBPLCX("1",primaryKeyValue,"","","","","","",ref pds, out vsMessageBoxInfo);
+				resultValue = Zalsatix.ZJGL_ZJ.XY.Control.WSClient.ZJXYPubClient.GetSrv().ZJXYBPLCX("1",primaryKeyValue,"","","","","","",ref pds, ref vsMessageBoxInfo);
 			}
 			else
 			{
@@ -1043,7 +1043,7 @@ namespace Zalsatix.Deposit.Control
 
 				// Only agreements in status 01 or 05 are listed. These are the same two states
 				// that can later be submitted.
-				resultValue = Zalsatix.ZJGL_ZJ.XY.Control.WSClient.ZJXYPubClient.GetSrv().ZJXYBPLCX("1","",vsZJJGBH,vsDWBH,vsDWMC ,"'01','05'","","",ref pds, out vsMessageBoxInfo);
+				resultValue = Zalsatix.ZJGL_ZJ.XY.Control.WSClient.ZJXYPubClient.GetSrv().ZJXYBPLCX("1","",vsZJJGBH,vsDWBH,vsDWMC ,"'01','05'","","",ref pds, ref vsMessageBoxInfo);
 			}
 
 			if(resultValue == "1")
@@ -1395,7 +1395,7 @@ namespace Zalsatix.Deposit.Control
 			// Otherwise nothing is sent.
 			if (ifSaveFlag != "S" || e.Row["zjxyb_nm"].ToString().Length == 0)
 				return;
-			string vsResult = Zalsatix.ZJGL_ZJ.XY.Control.WSClient.ZJXYPubClient.GetSrv().ZJXYBDEL(e.Row["zjxyb_nm"].ToString(),out vsMessageBoxInfo);
+			string vsResult = Zalsatix.ZJGL_ZJ.XY.Control.WSClient.ZJXYPubClient.GetSrv().ZJXYBDEL(e.Row["zjxyb_nm"].ToString(),ref vsMessageBoxInfo);
 			if(vsResult == "-1")
 			{
 				System.Windows.Forms.MessageBox.Show("删除失败！"+vsMessageBoxInfo);
