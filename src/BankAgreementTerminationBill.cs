@@ -1513,7 +1513,7 @@ namespace Zalsatix.Deposit.Control
 			string strFilter = "";
 			string strMsg="";
 
-			Zalsatix.ZJGL_ZJ.JS.Control.WSClient.ZJJSPubClient.GetSrv().ZJGetZHZ("ZJXYGL","ZJ903",out strFilter,out strMsg);
+			Zalsatix.ZJGL_ZJ.JS.Control.WSClient.ZJJSPubClient.GetSrv().ZJGetZHZ("ZJXYGL","ZJ903",ref strFilter,ref strMsg);
 			if(strMsg.Length>0)
 			{
 				MessageBox.Show(strMsg);

@@ -1825,7 +1825,7 @@ namespace Zalsatix.Deposit.Control
             //开始加载账户数据授权条件
             string v_DataRight = "";
             string vsMsg = "";
-            Zalsatix.ZJGL_ZJ.JS.Control.WSClient.ZJJSPubClient.GetSrv().ZJGetZHZ("ZJXYGL", "ZJ902", out v_DataRight, out vsMsg);
+            Zalsatix.ZJGL_ZJ.JS.Control.WSClient.ZJJSPubClient.GetSrv().ZJGetZHZ("ZJXYGL", "ZJ902", ref v_DataRight, ref vsMsg);
             if (vsMsg.Length > 0)
             {
                 MessageBox.Show(vsMsg);

@@ -1448,10 +1448,10 @@ namespace Zalsatix.Deposit.Control {
 			}
              
 			string tempWhere = "";
-			string errorInfo;
+			string errorInfo = "";
 			// The service returns a format string with one placeholder, which is filled with the
 			// column name ZJZH_ZHZ below. A non-empty errorInfo cancels the help.
-			ZJJSPubClient.GetSrv().ZJGetZHZ("ZJXYGL","ZJ903",out tempWhere,out errorInfo);
+			ZJJSPubClient.GetSrv().ZJGetZHZ("ZJXYGL","ZJ903",ref tempWhere,ref errorInfo);
 			if(errorInfo.Length>0)
 			{
 				MessageBox.Show(errorInfo);

@@ -1484,7 +1484,7 @@ namespace Zalsatix.Deposit.Control
 
         private void txtCRZH_BeforeNeedHelp(object sender, Zalsatix.GS.Public.Biz.Control.TextBoxCancelEventArgs e)
         {
-            string sWhere, vsMessageText, vsSQL, filter;
+            string sWhere, vsMessageText = "", vsSQL, filter;
             System.Data.DataSet zxqk;
             string vsResult = "0";
 
@@ -1536,8 +1536,8 @@ namespace Zalsatix.Deposit.Control
                 }
             }
 
-            string vsSaveFormatInfo;  //保存格式化后的表达式字符串，用“@”分隔变量名和变量表达式 
-            vsResult = Zalsatix.ZJGL_ZJ.JS.Control.WSClient.ZJJSPubClient.GetSrv().ZJGetZHZ("ZJXYGL", "ZJ903", out vsSaveFormatInfo, out vsMessageText);
+            string vsSaveFormatInfo = "";  //保存格式化后的表达式字符串，用“@”分隔变量名和变量表达式 
+            vsResult = Zalsatix.ZJGL_ZJ.JS.Control.WSClient.ZJJSPubClient.GetSrv().ZJGetZHZ("ZJXYGL", "ZJ903", ref vsSaveFormatInfo, ref vsMessageText);
 
             if (vsMessageText.Length > 0)
             {

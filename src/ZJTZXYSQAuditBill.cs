@@ -1676,7 +1676,7 @@ namespace Zalsatix.Deposit.Control
             }
             string ls_result = "";
             string ls_msg = "";
-            ZJJSPubClient.GetSrv().ZJGetZHZ("ZJXYGL", "ZJ902", out ls_result, out ls_msg);
+            ZJJSPubClient.GetSrv().ZJGetZHZ("ZJXYGL", "ZJ902", ref ls_result, ref ls_msg);
             if (ls_msg.Length > 0)
             {
                 MessageBox.Show(ls_msg);

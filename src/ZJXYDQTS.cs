@@ -467,7 +467,7 @@ namespace Zalsatix.Deposit.Control
 			}
 			else
 			{
-				ZJJSPubClient.GetSrv().ZJGetJG(curDw, out psCurZJJGBH, out psCurZJJGMC);
+				ZJJSPubClient.GetSrv().ZJGetJG(curDw, ref psCurZJJGBH, ref psCurZJJGMC);
 			}
 
 			GetBill();

@@ -8,7 +8,7 @@ namespace Zalsatix.Deposit.Tests
 {
     public class EntryPanelTests : Harness
     {
-        private static T Find<T>(Control parent, string name) where T : Control
+        private static T Find<T>(System.Windows.Forms.Control parent, string name) where T : System.Windows.Forms.Control
         {
             return (T)parent.Controls.Find(name, true).Single();
         }

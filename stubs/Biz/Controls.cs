@@ -198,10 +198,11 @@ namespace Zalsatix.GS.Public.Biz.Control
             base.OnDoubleClick(e);
         }
 
+        /// <summary>Leaving a box the user can type in raises AfterLoseFocus; a read-only box keeps its text.</summary>
         protected override void OnLeave(EventArgs e)
         {
             base.OnLeave(e);
-            if (AfterLoseFocus != null) AfterLoseFocus(this, e);
+            if (!ReadOnly && AfterLoseFocus != null) AfterLoseFocus(this, e);
         }
     }
 
@@ -264,6 +265,8 @@ namespace Zalsatix.GS.Public.Biz.Control
         private readonly RadioButton second = new RadioButton();
 
         public event CheckedChangedEventHandler CheckedChanged;
+        /// <summary>Raised with CheckedChanged; data binding listens to it.</summary>
+        public event EventHandler RadioValueChanged;
 
         public RadioButtonList()
         {
@@ -280,6 +283,7 @@ namespace Zalsatix.GS.Public.Biz.Control
         private void OnChecked(object sender, EventArgs e)
         {
             if (!((RadioButton)sender).Checked) return;
+            if (RadioValueChanged != null) RadioValueChanged(this, EventArgs.Empty);
             if (CheckedChanged != null) CheckedChanged(this, EventArgs.Empty);
         }
 
