@@ -20,8 +20,8 @@ namespace Zalsatix.GS.Public.Biz.Control
         {
             pnlTop = new Panel();
             pnlBottom = new Panel();
-            btnOk = new ButtonEx { Text = "确定", Size = new System.Drawing.Size(75, 23) };
-            btnClose = new ButtonEx { Text = "关闭", Size = new System.Drawing.Size(75, 23) };
+            btnOk = new ButtonEx { Name = "btnOk", Text = "确定", Size = new System.Drawing.Size(75, 23) };
+            btnClose = new ButtonEx { Name = "btnClose", Text = "关闭", Size = new System.Drawing.Size(75, 23) };
             btnClose.Click += delegate { CloseEntry(); };
             pnlBottom.Controls.Add(btnOk);
             pnlBottom.Controls.Add(btnClose);

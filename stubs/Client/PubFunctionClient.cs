@@ -78,10 +78,42 @@ namespace Zalsatix.GS.Public.Biz.Client
         {
             var result = new DataSet();
             using (var connection = Open())
-            using (var adapter = new SqliteDataAdapter(Command(connection, sql, args)))
-                adapter.Fill(result);
+            using (var command = Command(connection, sql, args))
+            using (var reader = command.ExecuteReader())
+            {
+                do
+                {
+                    DataTable table = result.Tables.Add();
+                    for (int i = 0; i < reader.FieldCount; i++)
+                    {
+                        string name = reader.GetName(i);
+                        for (int n = 1; table.Columns.Contains(name); n++) name = reader.GetName(i) + n;
+                        table.Columns.Add(name, ColumnType(reader.GetDataTypeName(i)));
+                    }
+                    while (reader.Read())
+                    {
+                        var values = new object[reader.FieldCount];
+                        for (int i = 0; i < values.Length; i++)
+                            values[i] = reader.IsDBNull(i) ? DBNull.Value
+                                : table.Columns[i].DataType == typeof(double) ? reader.GetDouble(i)
+                                : table.Columns[i].DataType == typeof(string) ? (object)reader.GetValue(i).ToString()
+                                : reader.GetValue(i);
+                        table.Rows.Add(values);
+                    }
+                } while (reader.NextResult());
+            }
             if (result.Tables.Count == 0) result.Tables.Add();
+            result.AcceptChanges();
             return result;
+        }
+
+        /// <summary>Declared TEXT gives a string column, REAL a double one (read in full precision); anything else keeps its value.</summary>
+        private static Type ColumnType(string declared)
+        {
+            declared = (declared ?? "").ToUpperInvariant();
+            if (declared == "TEXT") return typeof(string);
+            if (declared == "REAL" || declared == "DOUBLE" || declared == "FLOAT") return typeof(double);
+            return typeof(object);
         }
 
         /// <summary>Runs a statement whose values are given as parameters @p0, @p1, ...; returns the rows changed.</summary>

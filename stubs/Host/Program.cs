@@ -74,7 +74,7 @@ namespace Zalsatix.Host
             entry.ProcessID = processId;
             var window = new Form { Text = name, ClientSize = entry.Size, StartPosition = FormStartPosition.CenterScreen };
             window.Controls.Add(entry);
-            entry.Disposed += delegate { if (!window.IsDisposed) window.Close(); };
+            entry.Disposed += delegate { if (!window.IsDisposed && !window.Disposing) window.Close(); };
             return window;
         }
     }
