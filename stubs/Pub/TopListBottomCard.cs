@@ -85,6 +85,9 @@ namespace Zalsatix.ZJGL_ZJ.Pub.Control
                 LoadData();
             }
             base.OnLoad(e);
+            // the form's Load handlers may write defaults straight into the row: the card shows them
+            if (dataMgr != null)
+                foreach (Binding binding in dataMgr.Bindings) binding.ReadValue();
         }
 
         /// <summary>Fetches the list again (GetData) and binds the grid and the card to it.</summary>
@@ -92,7 +95,14 @@ namespace Zalsatix.ZJGL_ZJ.Pub.Control
         {
             var args = new GridDataEventArgs();
             if (GetData != null) GetData(this, args);
-            if (dataMgr != null) dataMgr.PositionChanged -= OnPositionChanged;
+            if (dataMgr != null)
+            {
+                dataMgr.PositionChanged -= OnPositionChanged;
+                // the card is bound again to the new list: bindings to the old one go
+                var old = new Binding[dataMgr.Bindings.Count];
+                dataMgr.Bindings.CopyTo(old, 0);
+                foreach (Binding binding in old) binding.Control.DataBindings.Remove(binding);
+            }
             ds = args.newDataSet ?? new DataSet();
             if (ds.Tables.Count == 0) ds.Tables.Add();
             DataTable table = ds.Tables[0];

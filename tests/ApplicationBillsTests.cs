@@ -1,0 +1,152 @@
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using Zalsatix.GS.Public.Biz.Control;
+using Zalsatix.ZJGL_ZJ.Pub.Control;
+
+namespace Zalsatix.Deposit.Tests
+{
+    /// <summary>The application bills 04-07, each opened from the application entry panel by a user of unit 0101.</summary>
+    public class ApplicationBillsTests : Harness
+    {
+        private static T Find<T>(System.Windows.Forms.Control parent, string name) where T : System.Windows.Forms.Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>Inside accounts 1001/1002 (RMB), 1003 (USD), 2001 (unit 0102); bank account 6001 at bank B1.</summary>
+        private void Accounts()
+        {
+            Sql("insert into LSWBZD (lswbzd_bzbh, LSWBZD_BZMC) values ('RMB', '人民币'), ('USD', '美元')");
+            Sql("insert into BANKS (BankID, FULLNAME) values ('B1', '中国银行北京分行')");
+            Sql("insert into ZJYWZH (zjywzh_ywbh, zjywzh_zhlx, ZJYWZH_KZLX, ZJYWZH_BH) values ('013', '1', '1', '10'), ('013', '2', '1', '30')");
+            Sql("insert into ZJZH (ZJZH_ZHNM, ZJZH_ZHBH, ZJZH_MC, zjzh_bzbh, zjzh_bankID, ZJZH_NWBZ, zjzh_state, ZJZH_DWBH, ZJZH_JGBH, ZJZH_LXBH) values " +
+                "('A1', '1001', '一分活期户', 'RMB', null, '0', '3', '0101', '01', '10'), ('A2', '1002', '一分结算户', 'RMB', null, '0', '3', '0101', '01', '10'), " +
+                "('A3', '1003', '一分美元户', 'USD', null, '0', '3', '0101', '01', '10'), ('A4', '2001', '二分活期户', 'RMB', null, '0', '3', '0102', '01', '10'), " +
+                "('K1', '6001', '一分中行户', 'RMB', 'B1', '1', '3', '0101', '01', '30')");
+        }
+
+        /// <summary>The entry panel as the host opens it: the user's unit is filled in; choose the type and press OK.</summary>
+        private T OpenBill<T>(string type) where T : TopListBottomCard
+        {
+            Form panel = Zalsatix.Host.Program.Open("ZJXYSQ_Index", new string[0]);
+            panel.Show();
+            Pump();
+            Find<ComboBox>(panel, "cbxCKLX").SelectedValue = type;
+            Find<Button>(panel, "btnOk").PerformClick();
+            Pump();
+            return Application.OpenForms.OfType<T>().Single();
+        }
+
+        private static void Click(Form bill, string name)
+        {
+            Find<Button>(bill, name).PerformClick();
+            Pump();
+        }
+
+        private static string Text(Form bill, string box)
+        {
+            return Find<TextBoxEx>(bill, box).Text;
+        }
+
+        /// <summary>Types into a box and leaves it, as a user does.</summary>
+        private static void Type(Form bill, string box, string text)
+        {
+            TextBoxEx target = Find<TextBoxEx>(bill, box);
+            target.Focus();
+            target.Text = text;
+            Find<TextBoxEx>(bill, "txtZY").Focus();
+            Pump();
+        }
+
+        private void Pick(Form bill, string box, string code)
+        {
+            HelpPicks.Enqueue(code);
+            Find<TextHelp>(bill, box).ShowHelp();
+            Pump();
+        }
+
+        private static DataRow Agreement()
+        {
+            return Rows("select * from ZJXYB").Rows.Cast<DataRow>().Single();
+        }
+
+        private static string NumberState(int no)
+        {
+            return (string)Rows("select BILLCODE_STATE from BILLCODE where BILLCODE_NO = @p0", no).Rows[0][0];
+        }
+
+        private static void Insert(string nm, string xybh, string type, string status, string unit)
+        {
+            Sql("insert into ZJXYB (zjxyb_nm, ZJXYB_XYBH, ZJXYB_LXBH, zjxyb_xyzt, ZJXYB_JGBH, ZJXYB_DWBH, ZJXYB_JE, ZJXYB_SQRQ) values (@p0, @p1, @p2, @p3, '01', @p4, 100, '20240105')",
+                nm, xybh, type, status, unit);
+        }
+
+        [Fact]
+        public void BankBillListsOpenApplicationsAddsWithBankAccountModifiesAndSubmits()
+        {
+            SignIn(centreUser: false);
+            Accounts();
+            Insert("N1", "X1", "04", "05", "0101");
+            Insert("N2", "X2", "04", "02", "0101");
+            Insert("N3", "X3", "03", "01", "0101");
+            Insert("N4", "X4", "04", "01", "0102");
+            var bill = OpenBill<Zalsatix.Deposit.Control.ZJYHXYSQBill>("04");
+            Assert.Equal("银行协定协议申请", bill.Text);
+            Assert.Equal("X1", Text(bill, "txtXYBH"));
+
+            Click(bill, "btn_Add");
+            Assert.Equal("0101010001", Text(bill, "txtXYBH"));
+            Assert.Equal("张三", Text(bill, "txtSQR"));
+            Pick(bill, "txtCCZH", "6001");
+            Assert.Equal(new[] { "6001" }, HelpLists.Last());
+            Assert.Equal("中国银行北京分行", Text(bill, "txtBank"));
+            Assert.Equal("人民币", Text(bill, "txtBZ"));
+            Type(bill, "txtJE", "2000000");
+            Assert.Equal("贰佰万元整", Text(bill, "txtJeUpper"));
+            Click(bill, "btn_Save");
+            Assert.Equal("保存成功！", Messages.Last());
+            DataRow saved = Rows("select * from ZJXYB where ZJXYB_XYBH = '0101010001'").Rows[0];
+            Assert.Equal(new object[] { "04", "01", "0101", "01", "K1", "RMB", 2000000.0, "张三" },
+                new[] { "ZJXYB_LXBH", "zjxyb_xyzt", "ZJXYB_DWBH", "ZJXYB_JGBH", "ZJXYB_XYZH", "ZJXYB_BZBH", "ZJXYB_JE", "ZJXYB_SQR" }.Select(c => saved[c]).ToArray());
+            Assert.Equal("U", NumberState(1));
+
+            Assert.Equal("0101010001", Text(bill, "txtXYBH"));
+            Click(bill, "btnXG");
+            Type(bill, "txtJE", "300");
+            Click(bill, "btn_Save");
+            Assert.Equal(300.0, Rows("select ZJXYB_JE from ZJXYB where zjxyb_nm = @p0", saved["zjxyb_nm"]).Rows[0][0]);
+
+            Click(bill, "buttonEx1");
+            Assert.Equal("提交审批流成功！", Messages.Last());
+            Assert.Equal("02", Rows("select zjxyb_xyzt from ZJXYB where zjxyb_nm = @p0", saved["zjxyb_nm"]).Rows[0][0]);
+            Assert.Equal("X1", Text(bill, "txtXYBH"));
+            bill.Close();
+        }
+
+        [Fact]
+        public void OverdraftBillAddsByRatioSavesAndDeletes()
+        {
+            SignIn(centreUser: false);
+            Accounts();
+            var bill = OpenBill<Zalsatix.Deposit.Control.OverdraftAgreementApplication>("05");
+            Assert.Equal("0101010001", Text(bill, "txtXYBH"));
+            Assert.Equal("1", Find<ComboBox>(bill, "comBoxTZFS").SelectedValue);
+            Pick(bill, "txtCCZH", "1001");
+            Assert.Equal(new[] { "1001", "1002", "1003" }, HelpLists.Last());
+            Type(bill, "txtTZBL", "0.3");
+            Click(bill, "btn_Save");
+            Assert.Equal("保存成功！", Messages.Last());
+            DataRow saved = Agreement();
+            Assert.Equal(new object[] { "05", "1", 0.3, "A1", "RMB" },
+                new[] { "ZJXYB_LXBH", "ZJXYB_TZFS", "ZJXYB_TZBL", "ZJXYB_XYZH", "ZJXYB_BZBH" }.Select(c => saved[c]).ToArray());
+
+            Click(bill, "btn_Del");
+            Assert.Equal("删除成功！", Messages.Last());
+            Assert.Equal(0, Rows("select * from ZJXYB").Rows.Count);
+            Assert.Equal("F", NumberState(1));
+            bill.Close();
+        }
+    }
+}
