@@ -148,5 +148,73 @@ namespace Zalsatix.Deposit.Tests
             Assert.Equal("F", NumberState(1));
             bill.Close();
         }
+        /// <summary>Adds a linked account row and picks the account through the grid column's help.</summary>
+        private void Link(Form bill, string code)
+        {
+            Click(bill, "btnLRAdd");
+            var grid = Find<DataGridEx>(bill, "grid2");
+            grid.CurrentCell = new DataGridCell(grid.RowsCount - 1, 0);
+            HelpPicks.Enqueue(code);
+            grid.ShowHelp();
+            Pump();
+        }
+
+        [Fact]
+        public void AccountLimitBillSavesWithLinkedAccountsAndSubmits()
+        {
+            SignIn(centreUser: false);
+            Accounts();
+            var bill = OpenBill<Zalsatix.Deposit.Control.ZJXEXYSQBill>("06");
+            Assert.Equal("0101010001", Text(bill, "txtXYBH"));
+            Type(bill, "txtJE", "1,500");
+            Click(bill, "btn_Save");
+            Assert.Equal("请输入关联账户！", Messages.Last());
+
+            Link(bill, "1001");
+            Assert.Equal(new[] { "1001", "1002", "1003", "2001" }, HelpLists.Last());
+            Link(bill, "1002");
+            Click(bill, "btn_Save");
+            Assert.Equal("保存成功！", Messages.Last());
+            DataRow saved = Agreement();
+            Assert.Equal(new object[] { "06", "01", 1500.0, "0101010001" },
+                new[] { "ZJXYB_LXBH", "zjxyb_xyzt", "ZJXYB_JE", "ZJXYB_XYBH" }.Select(c => saved[c]).ToArray());
+            Assert.Equal(new[] { "A1", "A2" }, Rows("select ZJXYZH_ZHNM from ZJXYZH where ZJXYZH_XYNM = @p0 order by 1", saved["zjxyb_nm"])
+                .Rows.Cast<DataRow>().Select(r => (string)r[0]).ToArray());
+            Assert.Equal("U", NumberState(1));
+
+            Click(bill, "buttonEx1");
+            Assert.Equal("02", Agreement()["zjxyb_xyzt"]);
+            bill.Close();
+        }
+
+        [Fact]
+        public void TransferBillTakesSweepAccountAndBothLimitsAndReleasesAnUnsavedNumber()
+        {
+            SignIn(centreUser: false);
+            Accounts();
+            var bill = OpenBill<Zalsatix.Deposit.Control.ZJHBXYSQBill>("07");
+            Find<TextHelp>(bill, "txtSHXBZH").ShowHelp();
+            Assert.Equal("请选择协议账户！", Messages.Last());
+            Assert.Empty(HelpLists);
+            Pick(bill, "txtCCZH", "1001");
+            Pick(bill, "txtSHXBZH", "1002");
+            Assert.Equal(new[] { "1002" }, HelpLists.Last());
+            Assert.Equal("一分结算户", Text(bill, "txtSHXBZH"));
+            Type(bill, "txtJE", "10000");
+            Type(bill, "txtXBJE", "5000.5");
+            Assert.Equal("壹万元整", Text(bill, "txtJeUpper"));
+            Assert.Equal("伍仟元伍角整", Text(bill, "txtXBJeUpper"));
+            Click(bill, "btn_Save");
+            Assert.Equal("保存成功！", Messages.Last());
+            DataRow saved = Agreement();
+            Assert.Equal(new object[] { "07", "A1", "A2", 10000.0, 5000.5, "RMB" },
+                new[] { "ZJXYB_LXBH", "ZJXYB_XYZH", "ZJXYB_DFZH", "ZJXYB_SHJE", "ZJXYB_XHJE", "ZJXYB_BZBH" }.Select(c => saved[c]).ToArray());
+
+            Click(bill, "btn_Add");
+            Assert.Equal("0101010002", Text(bill, "txtXYBH"));
+            bill.Close();
+            Assert.Equal("F", NumberState(2));
+            Assert.Equal("U", NumberState(1));
+        }
     }
 }

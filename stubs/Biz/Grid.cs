@@ -62,6 +62,45 @@ namespace Zalsatix.GS.Public.Biz.Control
             Refresh();
         }
 
+        private DataTable boundTable;
+        private bool letGo;
+
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            if (!letGo)
+            {
+                if (boundTable != null)
+                {
+                    boundTable.RowChanging -= OnFirstRow;
+                    boundTable.RowChanged -= OnFirstRow;
+                }
+                boundTable = DataSource as DataTable;
+                if (boundTable != null)
+                {
+                    boundTable.RowChanging += OnFirstRow;
+                    boundTable.RowChanged += OnFirstRow;
+                }
+            }
+            base.OnDataSourceChanged(e);
+        }
+
+        // Mono's DataGrid fails on the first row added to an empty list (it moves to the row before it
+        // knows of it, and stays stuck), so the grid lets go of the list while that row goes in.
+        private void OnFirstRow(object sender, DataRowChangeEventArgs e)
+        {
+            if (e.Action != DataRowAction.Add || BindingContext == null) return;
+            if (!letGo && BindingContext[boundTable, DataMember].Count == 0)
+            {
+                letGo = true;
+                SetDataBinding(null, DataMember);
+            }
+            else if (letGo && e.Row.RowState != DataRowState.Detached)
+            {
+                SetDataBinding(boundTable, DataMember);
+                letGo = false;
+            }
+        }
+
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             if (keyData == Keys.F2) { ShowHelp(); return true; }
