@@ -53,6 +53,26 @@ namespace Zalsatix.GS.Public.Biz.Control
     }
     public delegate void HelpResultInfoHandler(object sender, HelpResultInfoArgs e);
 
+    /// <summary>Binds a control's property to a column both ways: an edit goes into the current row at once,
+    /// and a value written into the current row from code shows in the control.</summary>
+    internal static class TwoWayBinding
+    {
+        public static void Bind(System.Windows.Forms.Control control, string property, DataTable table, string column, object nullValue)
+        {
+            control.DataBindings.Clear();
+            Binding binding = control.DataBindings.Add(property, table, column, false, DataSourceUpdateMode.OnPropertyChanged, nullValue);
+            DataColumnChangeEventHandler refresh = null;
+            refresh = delegate(object sender, DataColumnChangeEventArgs e)
+            {
+                if (binding.Control == null || control.IsDisposed) { table.ColumnChanged -= refresh; return; }
+                var current = binding.BindingManagerBase.Count > 0 ? binding.BindingManagerBase.Current as DataRowView : null;
+                if (current != null && current.Row == e.Row && string.Equals(e.Column.ColumnName, column, StringComparison.OrdinalIgnoreCase))
+                    binding.ReadValue();
+            };
+            table.ColumnChanged += refresh;
+        }
+    }
+
     /// <summary>A text box that binds both ways to a column of a table.</summary>
     public class TextBoxEx : TextBox
     {
@@ -85,8 +105,7 @@ namespace Zalsatix.GS.Public.Biz.Control
 
         public void BindData(string property, DataTable table, string column)
         {
-            DataBindings.Clear();
-            DataBindings.Add(property, table, column, false, DataSourceUpdateMode.OnPropertyChanged, "");
+            TwoWayBinding.Bind(this, property, table, column, "");
         }
 
         /// <summary>The row of the bound table that the box shows now, if any.</summary>
@@ -299,8 +318,7 @@ namespace Zalsatix.GS.Public.Biz.Control
 
         public void BindData(string property, DataTable table, string column)
         {
-            DataBindings.Clear();
-            DataBindings.Add(property, table, column, false, DataSourceUpdateMode.OnPropertyChanged, "1");
+            TwoWayBinding.Bind(this, property, table, column, "1");
         }
     }
 }
