@@ -89,5 +89,98 @@ namespace Zalsatix.Deposit.Tests
             Assert.Equal(Rows("select WORKFLOW_ID from WORKFLOW").Rows[0][0].ToString(), submitted[1]);
             bill.Close();
         }
+    
+        private void Agreement(string nm, string number, string unit, string centre, string type, string status)
+        {
+            Sql("insert into ZJXYB (zjxyb_nm, ZJXYB_XYBH, ZJXYB_DWBH, ZJXYB_JGBH, ZJXYB_LXBH, zjxyb_xyzt, ZJXYB_XYZH, ZJXYB_BZBH, ZJXYB_JE, ZJXYB_SQR, ZJXYB_SQRQ) " +
+                "values (@p0, @p1, @p2, @p3, @p4, @p5, 'A1', 'RMB', 100, '李四', '20260101')", nm, number, unit, centre, type, status);
+        }
+
+        private static string[] Listed(ZJNBXYSQBill bill)
+        {
+            var table = (System.Data.DataTable)Find<DataGridEx>(bill, "grid1").DataSource;
+            return table.Rows.Cast<System.Data.DataRow>().Select(r => r["ZJXYB_XYBH"].ToString()).ToArray();
+        }
+
+        [Fact]
+        public void ListsOnlyTheUnitsOwnOpenApplicationsOfTheCentreAndDeletesOne()
+        {
+            SignIn(centreUser: true);
+            Accounts();
+            Agreement("1", "X01", "0101", "01", "03", "01");
+            Agreement("2", "X05", "0101", "01", "03", "05");
+            Agreement("3", "X02", "0101", "01", "03", "02");
+            Agreement("4", "Y04", "0101", "01", "04", "01");
+            Agreement("5", "Z01", "0102", "01", "03", "01");
+            Agreement("6", "W01", "0101", "02", "03", "01");
+            ZJNBXYSQBill bill = OpenBill();
+            Assert.Equal(new[] { "X01", "X05" }, Listed(bill).OrderBy(n => n).ToArray());
+
+            Click(bill, "btn_Del");
+            Assert.Equal("删除成功！", Messages.Last());
+            Assert.Single(Listed(bill));
+            Assert.Equal(5, Rows("select * from ZJXYB").Rows.Count);
+        }
+
+        [Fact]
+        public void AnUnsavedNumberIsReleasedOnCloseAndHandedOutAgain()
+        {
+            SignIn(centreUser: true);
+            Accounts();
+            ZJNBXYSQBill bill = OpenBill();
+            Assert.Equal("0101010001", Find<TextBoxEx>(bill, "txtXYBH").Text);
+            bill.Close();
+            Pump();
+
+            bill = OpenBill();
+            Assert.Equal("0101010001", Find<TextBoxEx>(bill, "txtXYBH").Text);
+            HelpPicks.Enqueue("1001");
+            Find<TextHelp>(bill, "txtCCZH").ShowHelp();
+            Find<TextBoxEx>(bill, "txtJE").Text = "10";
+            Click(bill, "btn_Save");
+            Assert.Equal("保存成功！", Messages.Last());
+            Click(bill, "btn_Add");
+            Assert.Equal("0101010002", Find<TextBoxEx>(bill, "txtXYBH").Text);
+        }
+
+        [Fact]
+        public void AmountInCapitals()
+        {
+            SignIn(centreUser: true);
+            Accounts();
+            ZJNBXYSQBill bill = OpenBill();
+            TextBoxEx amount = Find<TextBoxEx>(bill, "txtJE");
+            TextBoxEx other = Find<TextBoxEx>(bill, "txtZY");
+            var cases = new[]
+            {
+                new[] { "0", "零元整" }, new[] { "8", "捌元整" }, new[] { "0.5", "伍角整" }, new[] { "0.07", "柒分" },
+                new[] { "1680.32", "壹仟陆佰捌拾元叁角贰分" }, new[] { "100100", "壹拾万零壹佰元整" },
+                new[] { "100010001.01", "壹亿零壹万零壹元零壹分" }, new[] { "abc", null }
+            };
+            foreach (var c in cases)
+            {
+                amount.Focus();
+                amount.Text = c[0];
+                other.Focus();
+                Pump();
+                if (c[1] == null) Assert.Equal("金额输入不合法,请重新输入！", Messages.Last());
+                else Assert.Equal(c[1], Find<TextBoxEx>(bill, "txtJeUpper").Text);
+            }
+        }
+
+        [Fact]
+        public void OpenedForOneAgreementShowsItWithEditingDisabled()
+        {
+            SignIn(centreUser: true);
+            Accounts();
+            Agreement("7", "X07", "0101", "01", "03", "02");
+            var bill = new ZJNBXYSQBill("1", "7");
+            bill.Show();
+            Pump();
+            Assert.Equal(new[] { "X07" }, Listed(bill));
+            Assert.Equal("X07", Find<TextBoxEx>(bill, "txtXYBH").Text);
+            Assert.False(Find<Button>(bill, "btn_Save").Enabled);
+            Assert.False(Find<Button>(bill, "buttonEx1").Enabled);
+        }
     }
 }

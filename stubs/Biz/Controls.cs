@@ -245,6 +245,10 @@ namespace Zalsatix.GS.Public.Biz.Control
             list.MultiSelect = false;
             list.DataSource = rows;
             list.DoubleClick += delegate { DialogResult = DialogResult.OK; };
+            list.KeyDown += delegate(object sender, KeyEventArgs e)
+            {
+                if (e.KeyCode == Keys.Enter) { e.Handled = true; DialogResult = DialogResult.OK; }
+            };
             var ok = new Button { Name = "btnOk", Text = "确定", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
             Controls.Add(list);
             Controls.Add(ok);

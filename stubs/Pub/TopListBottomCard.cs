@@ -48,7 +48,7 @@ namespace Zalsatix.ZJGL_ZJ.Pub.Control
             panelEx1 = new PanelEx();
             panelEx2 = new PanelEx();
             pageCtrl = new Panel();
-            grid1 = new DataGridEx { Dock = DockStyle.Fill, ReadOnly = true, CaptionVisible = false };
+            grid1 = new DataGridEx { Name = "grid1", Dock = DockStyle.Fill, ReadOnly = true, CaptionVisible = false };
             panelEx2.Controls.Add(grid1);
             pnlOuter.Controls.Add(panelEx1);
             pnlOuter.Controls.Add(panelEx2);
