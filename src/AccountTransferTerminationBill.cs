@@ -1391,9 +1391,9 @@ namespace Zalsatix.Deposit.Control{
             {
                 this.operateBtnState("not");
             }
-            // Only the upward limit text is refreshed here. The downward one is refreshed in
-            // CardBind.
+            // Both limits are written in capitals again for the selected row.
             this.JeToUpper();
+            this.XBJeToUpper();
             // The signing and start dates become editable only while the end date is empty.
             if (e.Row["zjxyb_jzrq"].ToString().Length == 0)
             {

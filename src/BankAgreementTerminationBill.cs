@@ -1427,6 +1427,7 @@ namespace Zalsatix.Deposit.Control
 			txtSQRQ.BindData("Text",e.Table,"ZJXYB_SQRQ");
 			txtSHR.BindData("Text",e.Table,"ZJXYB_SHR");
 			txtSHRQ.BindData("Text",e.Table,"ZJXYB_SHRQ");
+			txtBank.BindData("Text",e.Table,"FULLNAME");
 
 			string xybzh = ds.Tables[0].Rows[dataMgr.Position]["zjxyb_xyzh"].ToString();
 			

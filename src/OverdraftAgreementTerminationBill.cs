@@ -1454,8 +1454,9 @@ namespace Zalsatix.Deposit.Control
             // The combo is enabled for a moment while its binding is added and then locked again,
             // so the terminal mode shows but cannot be changed.
             this.comBoxTZFS.Enabled = true;
-            // Each card bind adds another SelectedValue binding to the combo; nothing shown here
-            // removes the earlier ones.
+            // The binding of the previous card bind is removed first: a second SelectedValue
+            // binding would throw when the list is reloaded.
+            this.comBoxTZFS.DataBindings.Clear();
             this.comBoxTZFS.DataBindings.Add("SelectedValue", e.Table, "ZJXYB_TZFS");
             this.comBoxTZFS.Enabled = false;
             JeToUpper();

@@ -104,14 +104,16 @@ namespace Zalsatix.ZJGL_ZJ.Pub.Control
                 grid1.TableStyles[0].MappingName = table.TableName;
             grid1.DataSource = table;
             dataMgr = BindingContext[table];
-            dataMgr.PositionChanged += OnPositionChanged;
             if (CardBind != null) CardBind(this, new GridCardEventArgs { Table = table });
+            // after the card's bindings, so that RowSelectChanged finds the card showing the new row
+            dataMgr.PositionChanged += OnPositionChanged;
             OnPositionChanged(this, EventArgs.Empty);
         }
 
         private void OnPositionChanged(object sender, EventArgs e)
         {
-            if (RowSelectChanged != null) RowSelectChanged(this, new GridEventArgs { Row = CurrentRow });
+            // raised only for a row: the forms read the current row without checking for one
+            if (RowSelectChanged != null && CurrentRow != null) RowSelectChanged(this, new GridEventArgs { Row = CurrentRow });
         }
 
         private void Add(object sender, EventArgs e)
