@@ -245,14 +245,19 @@ namespace Zalsatix.GS.Public.Biz.Control
             list.MultiSelect = false;
             list.DataSource = rows;
             list.DoubleClick += delegate { DialogResult = DialogResult.OK; };
-            list.KeyDown += delegate(object sender, KeyEventArgs e)
-            {
-                if (e.KeyCode == Keys.Enter) { e.Handled = true; DialogResult = DialogResult.OK; }
-            };
+
             var ok = new Button { Name = "btnOk", Text = "确定", Dock = DockStyle.Bottom, DialogResult = DialogResult.OK };
             Controls.Add(list);
             Controls.Add(ok);
             AcceptButton = ok;
+        }
+
+        /// <summary>Enter picks the selected row (the list would move down a row).</summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData != Keys.Enter) return base.ProcessCmdKey(ref msg, keyData);
+            DialogResult = DialogResult.OK;
+            return true;
         }
 
         /// <summary>Selects the row whose code (second column) is given.</summary>
