@@ -1314,16 +1314,14 @@ namespace Zalsatix.Deposit.Control
                 psCurZJJGBH = zjjgbh;
                 string dwbh = sL[1];
                 mDWBH = dwbh;
-                string dwmc = sL[2];
-                mDWMC = dwmc;
-                string xyrq1 = sL[3];
-                string xyrq2 = sL[4];
-                string fjdm = sL[5];
-                string rspid = sL[6];
-                string xyzt = sL[7];
+                string xylx = sL[2];
+                mDWMC = sL[3];
+                string xyzt = sL[4];
+                string xyrq1 = sL[5];
+                string xyrq2 = sL[6];
 
-                ret = ZJXYPubClient.GetSrv().ZJXYBPLCX("1", "", zjjgbh, dwbh, dwmc,
-                   xyrq1, xyrq2, fjdm, ref pds, ref msg);
+                ret = ZJXYPubClient.GetSrv().ZJXYBPLCX("1", "", zjjgbh, dwbh, xylx,
+                   xyzt, xyrq1, xyrq2, ref pds, ref msg);
             }
             else if (lcflag == "1")
             {

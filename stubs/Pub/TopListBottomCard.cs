@@ -1,6 +1,6 @@
 // Stand-in for the client platform (ZJGL_ZJ.Pub.Control): the list-above, card-below bill form.
 // On load it raises DictLoad, then GetData (the form hands back its DataSet), binds the grid, adds
-// row 0 when the list is empty and AutoAddWhileNoRecords is set, raises CardBind and RowSelectChanged,
+// row 0 when the list is empty and AutoAddWhileNoRecords is set, raises CardBind and (with a row) RowSelectChanged,
 // and only then the form's own Load handlers. Add, Delete, Save, Cancel and Back sit in pnlButton.
 using System;
 using System.ComponentModel;
@@ -109,9 +109,10 @@ namespace Zalsatix.ZJGL_ZJ.Pub.Control
             OnPositionChanged(this, EventArgs.Empty);
         }
 
+        // raised only while a row is current: the forms read ds.Tables[0].Rows[dataMgr.Position] unguarded
         private void OnPositionChanged(object sender, EventArgs e)
         {
-            if (RowSelectChanged != null) RowSelectChanged(this, new GridEventArgs { Row = CurrentRow });
+            if (RowSelectChanged != null && CurrentRow != null) RowSelectChanged(this, new GridEventArgs { Row = CurrentRow });
         }
 
         private void Add(object sender, EventArgs e)

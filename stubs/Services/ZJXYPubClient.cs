@@ -105,7 +105,11 @@ namespace Zalsatix.ZJGL_ZJ.XY.Control.WSClient
                 where.AddIfGiven("x.ZJXYB_JGBH = {0}", centre);
                 where.AddIfGiven("x.ZJXYB_DWBH = {0}", unit);
                 where.AddIn("x.ZJXYB_LXBH", Codes(type));
-                where.AddIn("x.zjxyb_xyzt", Codes(status));
+                List<string> statuses = Codes(status);
+                // The approval workflow is not rebuilt: its stand-in passes every submission at once,
+                // so a query for pending audit (03) also lists the submitted agreements (02).
+                if (statuses.Contains(StatusPending) && !statuses.Contains(StatusSubmitted)) statuses.Add(StatusSubmitted);
+                where.AddIn("x.zjxyb_xyzt", statuses);
                 string from = NormalizeDate(dateFrom), to = NormalizeDate(dateTo);
                 if (mode == "2")
                 {
@@ -288,7 +292,7 @@ namespace Zalsatix.ZJGL_ZJ.XY.Control.WSClient
 
         // ------------------------------------------------------------------ audit
 
-        /// <summary>Audits an agreed-deposit agreement (03, 04): pending (03) becomes audited (04), with the
+        /// <summary>Audits an agreed-deposit agreement (03, 04): pending (02/03) becomes audited (04), with the
         /// signed-in user and today as auditor and audit date. Returns "" or the error.</summary>
         public string ZJXDAuditSave(string nm, string account, string amount, string startDate, string endDate)
         {
@@ -301,7 +305,7 @@ namespace Zalsatix.ZJGL_ZJ.XY.Control.WSClient
             return CancelAudit(nm);
         }
 
-        /// <summary>Audits an agreement (types 05, 06, 07): 03 becomes 04. Returns "" or the error.</summary>
+        /// <summary>Audits an agreement (types 05, 06, 07): 02 or 03 becomes 04. Returns "" or the error.</summary>
         public string ZJDepositAuditSave(string nm)
         {
             return Audit(nm, null, null);
@@ -321,7 +325,8 @@ namespace Zalsatix.ZJGL_ZJ.XY.Control.WSClient
                 if (row == null) return "协议不存在：" + nm;
                 string status = Text(row["zjxyb_xyzt"]);
                 if (status == StatusAudited) return "该协议已经审核过！";
-                if (status != StatusPending) return "协议不是待审核状态（状态" + status + "），不能审核！";
+                // Submitted (02) counts as pending: the workflow stand-in passes every submission at once.
+                if (status != StatusPending && status != StatusSubmitted) return "协议不是待审核状态（状态" + status + "），不能审核！";
                 string start = NormalizeDate(startDate);
                 if (start.Length == 0) start = NormalizeDate(Text(row["ZJXYB_QSRQ"]));
                 string end = NormalizeDate(endDate);
@@ -330,7 +335,7 @@ namespace Zalsatix.ZJGL_ZJ.XY.Control.WSClient
                 if (start.Length > 0 && string.CompareOrdinal(start, end) > 0) return "起始日期不能大于截止日期！";
                 int n = Db.Execute(
                     "UPDATE ZJXYB SET zjxyb_xyzt = @p0, zjxyb_shr = @p1, zjxyb_shrq = @p2 WHERE zjxyb_nm = @p3 AND zjxyb_xyzt = @p4",
-                    StatusAudited, Db.GetLoginValue("", "UserName"), Today(), nm, StatusPending);
+                    StatusAudited, Db.GetLoginValue("", "UserName"), Today(), nm, status);
                 return n == 1 ? "" : "协议状态已改变，请刷新后重试！";
             }
             catch (Exception ex)
