@@ -104,8 +104,9 @@ namespace Zalsatix.ZJGL_ZJ.Pub.Control
                 grid1.TableStyles[0].MappingName = table.TableName;
             grid1.DataSource = table;
             dataMgr = BindingContext[table];
-            dataMgr.PositionChanged += OnPositionChanged;
             if (CardBind != null) CardBind(this, new GridCardEventArgs { Table = table });
+            // after the card's bindings, so that a row change shows the new row before RowSelectChanged
+            dataMgr.PositionChanged += OnPositionChanged;
             OnPositionChanged(this, EventArgs.Empty);
         }
 
