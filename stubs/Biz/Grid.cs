@@ -67,6 +67,22 @@ namespace Zalsatix.GS.Public.Biz.Control
             if (keyData == Keys.F2) { ShowHelp(); return true; }
             return base.ProcessCmdKey(ref msg, keyData);
         }
+
+        // Mono's DataGrid does not repaint a cell whose value code writes into the bound table.
+        private DataTable watched;
+
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            if (watched != null) watched.ColumnChanged -= OnCellWritten;
+            watched = DataSource as DataTable;
+            if (watched != null) watched.ColumnChanged += OnCellWritten;
+            base.OnDataSourceChanged(e);
+        }
+
+        private void OnCellWritten(object sender, DataColumnChangeEventArgs e)
+        {
+            if (!IsDisposed) Invalidate();
+        }
     }
 
     public class DataGridExTableStyle : DataGridTableStyle

@@ -20,7 +20,14 @@ namespace Zalsatix.GS.Public.Focus.GuiControl
     {
         private Image imageEnabled, imageDisabled;
         public bool DisplayBox { get; set; }
+        /// <summary>The button is made tall enough for its label when shown (Mono draws no text in a shorter one).</summary>
         public bool SizeToLabel { get; set; }
+
+        protected override void OnCreateControl()
+        {
+            if (SizeToLabel && Height < Font.Height + 10) Height = Font.Height + 10;
+            base.OnCreateControl();
+        }
         public Image ImageEnabled { get { return imageEnabled; } set { imageEnabled = value; ShowImage(); } }
         public Image ImageDisabled { get { return imageDisabled; } set { imageDisabled = value; ShowImage(); } }
 
