@@ -1,0 +1,265 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+using Zalsatix.GS.Public.Biz.Client;
+using Zalsatix.GS.Public.Biz.Control;
+using Zalsatix.ZJGL_ZJ.Pub.Control;
+
+namespace Zalsatix.Deposit.Tests
+{
+    /// <summary>The audit panel (协议审核) and the five audit bills it opens.</summary>
+    public class AuditTests : Harness
+    {
+        // a centre user holding both agreement rights (XGBC modify/save/reject, SHQXSH audit/cancel)
+        private void SignInAuditor(params string[] rights)
+        {
+            SignIn(centreUser: true);
+            Sql("insert into ZJSJQX (ZJSJQX_QXBH, ZJSJQX_LXBH) values ('XGBC', '4'), ('SHQXSH', '4')");
+            foreach (string right in rights.Length > 0 ? rights : new[] { "XGBC", "SHQXSH" })
+                Sql("insert into DATARIGHT values ('张三', 'ZJXYGLBTQX', @p0)", right);
+            Sql("insert into LSWBZD values ('RMB', '人民币')");
+            Sql("insert into ZJZH (ZJZH_ZHNM, ZJZH_ZHBH, ZJZH_MC, zjzh_bzbh) values ('A1', '1001', '存款户', 'RMB'), ('A2', '1002', '结算户', 'RMB')");
+        }
+
+        private static void Agreement(string nm, string type, string status, string unit = "0101", string signed = "20240105")
+        {
+            Sql("insert into ZJXYB (zjxyb_nm, ZJXYB_XYBH, ZJXYB_LXBH, zjxyb_xyzt, ZJXYB_JGBH, ZJXYB_DWBH, ZJXYB_XYZH, ZJXYB_DFZH, ZJXYB_JE, ZJXYB_SHJE," +
+                " ZJXYB_XHJE, ZJXYB_LL, ZJXYB_XM01, ZJXYB_XM03, ZJXYB_QDRQ, ZJXYB_QSRQ, ZJXYB_JZRQ, ZJXYB_SQR, ZJXYB_SQRQ) values" +
+                " (@p0, @p1, @p2, @p3, @p4, @p5, 'A1', 'A2', 1000, 500, 300, 0.0125, '0', '1', @p6, @p6, '20250105', '李四', '20240102')",
+                nm, "XY-" + nm, type, status, unit.Substring(0, 2), unit, signed);
+        }
+
+        private static T Box<T>(System.Windows.Forms.Control parent, string name) where T : System.Windows.Forms.Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        private static DataGridEx Grid(TopListBottomCard bill)
+        {
+            return (DataGridEx)typeof(TopListBottomCard).GetField("grid1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(bill);
+        }
+
+        private static int Count(DataGrid grid)
+        {
+            return ((DataTable)grid.DataSource).Rows.Count;
+        }
+
+        private static void Click(System.Windows.Forms.Control form, string text)
+        {
+            Button button = All(form).OfType<Button>().Single(b => b.Text == text);
+            Assert.True(button.Enabled, text + " is disabled");
+            button.PerformClick();
+            Pump();
+        }
+
+        private static System.Collections.Generic.IEnumerable<System.Windows.Forms.Control> All(System.Windows.Forms.Control parent)
+        {
+            foreach (System.Windows.Forms.Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (var child in All(c)) yield return child;
+            }
+        }
+
+        private static DataRow Stored(string nm)
+        {
+            return Rows("select zjxyb_xyzt, zjxyb_shr, zjxyb_shrq, ZJXYB_BZ, ZJXYB_JZRQ, printf('%g', ZJXYB_LL) LL, ZJXYB_XM01, ZJXYB_XM02 from ZJXYB where zjxyb_nm = @p0", nm).Rows[0];
+        }
+
+        private static string Today
+        {
+            get { return PubFunctionClient.Current.GetCurrentDate().Replace(".", ""); }
+        }
+
+        // the panel as the host opens it: the unit from its help, then type, status and dates, then OK
+        private TopListBottomCard OpenBill(string type, string status = "03", string from = "", string to = "")
+        {
+            Form window = Zalsatix.Host.Program.Open("ZJXYSQAudit_Index", new string[0]);
+            window.Show();
+            Pump();
+            HelpPicks.Enqueue("0101");
+            Box<TextHelp>(window, "txtDW").ShowHelp();
+            Box<ComboBox>(window, "cbxCKLX").SelectedValue = type;
+            Box<ComboBox>(window, "cbxCDZT").SelectedValue = status;
+            Box<TextBoxEx>(window, "txtQDRQ1").Text = from;
+            Box<TextBoxEx>(window, "txtQDRQ2").Text = to;
+            Box<Button>(window, "btnOk").PerformClick();
+            Pump();
+            return Application.OpenForms.OfType<TopListBottomCard>().Single();
+        }
+
+        [Fact]
+        public void PanelTurnsAwayAUserOutsideTheCentre()
+        {
+            SignIn(centreUser: false);
+            Form window = Zalsatix.Host.Program.Open("ZJXYSQAudit_Index", new string[0]);
+            window.Show();
+            Pump();
+            Assert.Equal("非资金中心人员不能操作该功能!", Messages.Single());
+            Assert.True(window.IsDisposed);
+        }
+
+        [Fact]
+        public void PanelOffersTheCentresUnitsAndRequiresOne()
+        {
+            SignInAuditor();
+            Form window = Zalsatix.Host.Program.Open("ZJXYSQAudit_Index", new string[0]);
+            window.Show();
+            Pump();
+            Box<Button>(window, "btnOk").PerformClick();
+            Assert.Equal("必须选择单位！", Messages.Last());
+            HelpPicks.Enqueue("0102");
+            Box<TextHelp>(window, "txtDW").ShowHelp();
+            Assert.Equal(new[] { "0101", "0102" }, HelpLists.Last());
+            Assert.Equal("第二分公司", Box<TextBoxEx>(window, "txtDWMC").Text);
+        }
+
+        [Fact]
+        public void Internal03ModifySavesDatesRateAndRemarkThenAudits()
+        {
+            SignInAuditor();
+            Agreement("n1", "03", "02");
+            TopListBottomCard bill = OpenBill("03");
+            Assert.Equal("内部协定协议审核", bill.Text);
+            Click(bill, "修改(&M)");
+            Assert.False(Box<TextBoxEx>(bill, "txtZY").ReadOnly);
+            Box<TextBoxEx>(bill, "txtZY").Text = "续签";
+            Box<TextBoxEx>(bill, "txtDQRQ").Text = "2025.06.30";
+            Box<TextBoxEx>(bill, "txtNLV").Text = "2.5";
+            Click(bill, "保存(&S)");
+            Assert.Equal("保存成功！", Messages.Last());
+            DataRow row = Stored("n1");
+            Assert.Equal(new object[] { "02", "续签", "20250630", "0.025" }, new[] { row[0], row[3], row[4], row[5] });
+
+            Click(bill, "审核(&A)");
+            Assert.Equal("审核成功！", Messages.Last());
+            row = Stored("n1");
+            Assert.Equal(new object[] { "04", "张三", Today }, new[] { row[0], row[1], row[2] });
+            Assert.False(Box<Button>(bill, "btnSH").Enabled);
+        }
+
+        [Fact]
+        public void Bank04TakesAFloatingRateFromTheRatesInForce()
+        {
+            SignInAuditor();
+            Sql("insert into ZJLVDC values ('L1', '活期浮动', 0.0035, null), ('L2', '已停用', 0.01, '20200101')");
+            Agreement("n1", "04", "03");
+            TopListBottomCard bill = OpenBill("04");
+            Assert.Equal("银行协定协议审核", bill.Text);
+            Click(bill, "修改(&M)");
+            Box<RadioButtonList>(bill, "rbJXFS").RadioValue = "1";
+            HelpPicks.Enqueue("L1");
+            Box<TextHelp>(bill, "txtFDLV").ShowHelp();
+            Assert.Equal(new[] { "L1" }, HelpLists.Last());
+            Click(bill, "保存(&S)");
+            DataRow row = Stored("n1");
+            Assert.Equal(new object[] { "0", "1", "L1" }, new[] { row[5], row[6], row[7] });
+        }
+
+        [Fact]
+        public void Overdraft05ListsTheUnitsAgreementsOfTypeStatusAndSigningDates()
+        {
+            SignInAuditor();
+            Agreement("in1", "05", "02");
+            Agreement("in2", "05", "03", signed: "20240301");
+            Agreement("audited", "05", "04");
+            Agreement("otherUnit", "05", "03", unit: "0102");
+            Agreement("otherType", "04", "03");
+            Agreement("late", "05", "03", signed: "20240501");
+            TopListBottomCard bill = OpenBill("05", "03", "2024.01.01", "2024.03.31");
+            DataGridEx grid = Grid(bill);
+            Assert.Equal(2, Count(grid));
+            // 协议编号 | 协议状态 | 协议账户 | 币种 | 协议金额
+            Assert.Equal(new object[] { "XY-in1", "审批中", "存款户", "人民币", "1,000.00" }, Enumerable.Range(0, 5).Select(c => grid[0, c]).ToArray());
+            Assert.Equal("待审核", grid[1, 1]);
+
+            Click(bill, "审核(&A)");
+            Assert.Equal("04", Stored("in1")[0]);
+            Assert.Equal("已审核", grid[0, 1]);
+        }
+
+        [Fact]
+        public void Limit06OpensFromThePanelWithItsLinkedAccountsAndAudits()
+        {
+            SignInAuditor();
+            Agreement("n1", "06", "03");
+            Sql("insert into ZJXYZH values ('n1', 'A1'), ('n1', 'A2')");
+            TopListBottomCard bill = OpenBill("06");
+            Assert.Equal(1, Count(Grid(bill)));
+            DataGridEx accounts = Box<DataGridEx>(bill, "grid2");
+            Assert.Equal(new object[] { "1001", "1002" }, new[] { accounts[0, 0], accounts[1, 0] });
+            Click(bill, "审核(&A)");
+            Assert.Equal("04", Stored("n1")[0]);
+        }
+
+        [Fact]
+        public void Transfer07PrintsToAFileAndPreviewsInAWindow()
+        {
+            SignInAuditor();
+            string nm = Guid.NewGuid().ToString("N");
+            Agreement(nm, "07", "03");
+            TopListBottomCard bill = OpenBill("07");
+            Click(bill, "打印(&P)");
+            string file = Directory.GetFiles(Path.GetTempPath(), "ZJDepositBL_" + nm + "_*.txt").Single();
+            string text = File.ReadAllText(file);
+            File.Delete(file);
+            Assert.Contains("ZJXYB_XYBH: XY-" + nm, text);
+            Click(bill, "打印预览(&V)");
+            Form preview = Application.OpenForms.Cast<Form>().Single(f => f.Text == "打印预览 - ZJDepositBL");
+            Assert.Contains("ZJXYB_LXBH: 07", preview.Controls.OfType<TextBox>().Single().Text);
+        }
+
+        [Fact]
+        public void StatusMovesFromSubmittedToAuditedBackToPendingAndBackToTheApplicant()
+        {
+            SignInAuditor();
+            Agreement("n1", "04", "02");
+            TopListBottomCard bill = OpenBill("04");
+            Click(bill, "审核(&A)");
+            Assert.Equal("04", Stored("n1")[0]);
+            Click(bill, "取消审核(&C)");
+            Assert.Equal(new object[] { "03", "", "" }, Stored("n1").ItemArray.Take(3).Select(v => v is DBNull ? "" : v).ToArray());
+            Click(bill, "退回(&R)");
+            Assert.Equal("01", Stored("n1")[0]);
+            Assert.Equal(0, Count(Grid(bill)));
+        }
+
+        [Fact]
+        public void ButtonsFollowTheStatusNarrowedByTheUsersRights()
+        {
+            SignInAuditor("XGBC");
+            Agreement("n1", "07", "03");
+            string[] buttons = { "btnSH", "btnQXSH", "btnXG", "btnReject" };
+            TopListBottomCard bill = OpenBill("07");
+            Assert.Equal(new[] { false, false, true, true }, buttons.Select(n => Box<Button>(bill, n).Enabled).ToArray());
+            bill.Close();
+
+            Sql("insert into DATARIGHT values ('张三', 'ZJXYGLBTQX', 'SHQXSH')");
+            Sql("update ZJXYB set zjxyb_xyzt = '04'");
+            bill = OpenBill("07", "04");
+            Assert.Equal(1, Count(Grid(bill)));
+            Assert.Equal(new[] { false, true, false, false }, buttons.Select(n => Box<Button>(bill, n).Enabled).ToArray());
+        }
+
+        [Fact]
+        public void OpenedWithAKeyABillShowsThatOneAgreementReadOnly()
+        {
+            SignInAuditor();
+            Agreement("n1", "05", "04");
+            Agreement("n2", "05", "04");
+            // as the expiry list and the rate change open it
+            var bill = new Zalsatix.Deposit.Control.ZJTZXYSQAuditBill { Where = "n2", LcFlag = "1", ProcessID = "p" };
+            bill.Show();
+            Pump();
+            Assert.Equal(1, Count(Grid(bill)));
+            Assert.Equal("XY-n2", Box<TextBoxEx>(bill, "txtXYBH").Text);
+            Assert.True(Box<TextBoxEx>(bill, "txtZY").ReadOnly);
+            Assert.False(Box<Button>(bill, "btnQXSH").Enabled);
+            Assert.True(Box<Button>(bill, "btnPrint").Enabled);
+        }
+    }
+}
