@@ -28,6 +28,7 @@ namespace Zalsatix.GS.Public.Focus.GuiControl
             if (SizeToLabel && Height < Font.Height + 10) Height = Font.Height + 10;
             base.OnCreateControl();
         }
+
         public Image ImageEnabled { get { return imageEnabled; } set { imageEnabled = value; ShowImage(); } }
         public Image ImageDisabled { get { return imageDisabled; } set { imageDisabled = value; ShowImage(); } }
 
