@@ -2,6 +2,7 @@
 // with the column help that fills a picked account into the row.
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using Zalsatix.GS.Public.Biz.Client;
@@ -60,6 +61,54 @@ namespace Zalsatix.GS.Public.Biz.Control
             args.HelpResult = new[] { new HelpResultInfo { Oid = pick[0].ToString(), Code = pick[1].ToString(), Name = pick[2].ToString() } };
             if (Help != null) Help(this, args);
             Refresh();
+        }
+
+        /// <summary>A read-only list still lets the user tick a check-box column that is not read-only
+        /// itself: a click on such a cell flips the value in the bound row. Without NeedSort a click on
+        /// a column header does not sort the list.</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (!NeedSort && HitTest(e.X, e.Y).Type == HitTestType.ColumnHeader) return;
+            Tick(e);
+            base.OnMouseDown(e);
+        }
+
+        private void Tick(MouseEventArgs e)
+        {
+            if (!ReadOnly || e.Button != MouseButtons.Left || TableStyles.Count == 0 || DataSource == null) return;
+            HitTestInfo hit = HitTest(e.X, e.Y);
+            if (hit.Type != HitTestType.Cell || hit.Column >= TableStyles[0].GridColumnStyles.Count) return;
+            var column = TableStyles[0].GridColumnStyles[hit.Column] as DataGridBoolColumn;
+            var row = ((CurrencyManager)BindingContext[DataSource, DataMember]).List[hit.Row] as DataRowView;
+            if (column == null || column.ReadOnly || row == null) return;
+            object value = row.Row[column.MappingName];
+            row.Row[column.MappingName] = !(value is bool && (bool)value);
+        }
+
+        // The bound list, watched so that values changed by code (e.g. ticking every row) show at once.
+        private IBindingList watched;
+
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            if (watched != null) watched.ListChanged -= ListChanged;
+            watched = DataSource == null || BindingContext == null ? null : ((CurrencyManager)BindingContext[DataSource, DataMember]).List as IBindingList;
+            if (watched != null) watched.ListChanged += ListChanged;
+            // A read-only list takes no new rows; Mono would otherwise edit a new row it never shows
+            // and fail on entering an empty list.
+            var view = watched as DataView;
+            if (view != null && ReadOnly) view.AllowNew = false;
+        }
+
+        private void ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (!ReadOnly || e.ListChangedType != ListChangedType.ItemChanged) return;
+            // A read-only grid keeps no edit: the current check-box cell shows its row's value.
+            DataGridCell cell = CurrentCell;
+            if (TableStyles.Count > 0 && cell.ColumnNumber >= 0 && cell.ColumnNumber < TableStyles[0].GridColumnStyles.Count
+                && TableStyles[0].GridColumnStyles[cell.ColumnNumber] is DataGridBoolColumn)
+                EndEdit(TableStyles[0].GridColumnStyles[cell.ColumnNumber], cell.RowNumber, true);
+            Invalidate();
         }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)

@@ -36,6 +36,20 @@ namespace Zalsatix.GS.Public.Focus.GuiControl
             ShowImage();
             base.OnEnabledChanged(e);
         }
+
+        // Mono leaves out a label taller than the button's inner area, which hides the label of the
+        // forms' 20-22 px buttons: the base paints the button without it and the label is drawn here.
+        private bool painting;
+        public override string Text { get { return painting ? "" : base.Text; } set { base.Text = value; } }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            painting = true;
+            try { base.OnPaint(e); }
+            finally { painting = false; }
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.NoClipping);
+        }
     }
 
     /// <summary>A panel with a line of its own colour on each side.</summary>

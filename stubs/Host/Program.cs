@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Zalsatix.GS.Public.Biz.Client;
 using Zalsatix.GS.Public.Biz.Control;
@@ -27,7 +28,8 @@ namespace Zalsatix.Host
             Application.EnableVisualStyles();
             Form form = Open(args[0], Rest(args));
             var context = new ApplicationContext();
-            Application.Idle += delegate { if (Application.OpenForms.Count == 0) context.ExitThread(); };
+            // Mono keeps a form that disposed itself while loading in OpenForms, so such a form counts as closed.
+            Application.Idle += delegate { if (Application.OpenForms.Cast<Form>().All(f => f.IsDisposed)) context.ExitThread(); };
             try
             {
                 form.Show();
