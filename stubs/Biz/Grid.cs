@@ -85,7 +85,8 @@ namespace Zalsatix.GS.Public.Biz.Control
             row.Row[column.MappingName] = !(value is bool && (bool)value);
         }
 
-        // The bound list, watched so that values changed by code (e.g. ticking every row) show at once.
+        // The bound list, watched so that values changed by code (an audit's new status, ticking every
+        // row) show at once: Mono's DataGrid does not repaint them by itself.
         private IBindingList watched;
 
         protected override void OnDataSourceChanged(EventArgs e)
@@ -102,10 +103,10 @@ namespace Zalsatix.GS.Public.Biz.Control
 
         private void ListChanged(object sender, ListChangedEventArgs e)
         {
-            if (!ReadOnly || e.ListChangedType != ListChangedType.ItemChanged) return;
+            if (e.ListChangedType != ListChangedType.ItemChanged || IsDisposed) return;
             // A read-only grid keeps no edit: the current check-box cell shows its row's value.
             DataGridCell cell = CurrentCell;
-            if (TableStyles.Count > 0 && cell.ColumnNumber >= 0 && cell.ColumnNumber < TableStyles[0].GridColumnStyles.Count
+            if (ReadOnly && TableStyles.Count > 0 && cell.ColumnNumber >= 0 && cell.ColumnNumber < TableStyles[0].GridColumnStyles.Count
                 && TableStyles[0].GridColumnStyles[cell.ColumnNumber] is DataGridBoolColumn)
                 EndEdit(TableStyles[0].GridColumnStyles[cell.ColumnNumber], cell.RowNumber, true);
             Invalidate();
@@ -115,22 +116,6 @@ namespace Zalsatix.GS.Public.Biz.Control
         {
             if (keyData == Keys.F2) { ShowHelp(); return true; }
             return base.ProcessCmdKey(ref msg, keyData);
-        }
-
-        // Mono's DataGrid does not repaint a cell whose value code writes into the bound table.
-        private DataTable watched;
-
-        protected override void OnDataSourceChanged(EventArgs e)
-        {
-            if (watched != null) watched.ColumnChanged -= OnCellWritten;
-            watched = DataSource as DataTable;
-            if (watched != null) watched.ColumnChanged += OnCellWritten;
-            base.OnDataSourceChanged(e);
-        }
-
-        private void OnCellWritten(object sender, DataColumnChangeEventArgs e)
-        {
-            if (!IsDisposed) Invalidate();
         }
     }
 

@@ -24,12 +24,6 @@ namespace Zalsatix.GS.Public.Focus.GuiControl
         public Image ImageEnabled { get { return imageEnabled; } set { imageEnabled = value; ShowImage(); } }
         public Image ImageDisabled { get { return imageDisabled; } set { imageDisabled = value; ShowImage(); } }
 
-        /// <summary>The label is set in 8 points, which fits the client's 20-pixel buttons.</summary>
-        public ButtonEx()
-        {
-            Font = new Font(Font.FontFamily, 8f);
-        }
-
         private void ShowImage()
         {
             Image = Enabled ? imageEnabled : imageDisabled;
