@@ -1095,6 +1095,9 @@ namespace Zalsatix.Deposit.Control
             this.txtZY.BindData("Text", e.Table, "ZJXYB_BZ");
             this.txtSQR.BindData("Text", e.Table, "ZJXYB_SQR");
             this.txtSQRQ.BindData("Text", e.Table, "ZJXYB_SQRQ");
+            // The binding of the previous card bind is removed first: a second SelectedValue
+            // binding would throw when the list is reloaded after a save.
+            this.comBoxTZFS.DataBindings.Clear();
             this.comBoxTZFS.DataBindings.Add("SelectedValue", e.Table, "ZJXYB_TZFS");
 
         }

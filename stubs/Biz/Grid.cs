@@ -2,6 +2,7 @@
 // with the column help that fills a picked account into the row.
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using Zalsatix.GS.Public.Biz.Client;
@@ -62,43 +63,86 @@ namespace Zalsatix.GS.Public.Biz.Control
             Refresh();
         }
 
-        private DataTable boundTable;
-        private bool letGo;
+        /// <summary>A read-only list still lets the user tick a check-box column that is not read-only
+        /// itself: a click on such a cell flips the value in the bound row. Without NeedSort a click on
+        /// a column header does not sort the list.</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (!NeedSort && HitTest(e.X, e.Y).Type == HitTestType.ColumnHeader) return;
+            Tick(e);
+            base.OnMouseDown(e);
+        }
+
+        private void Tick(MouseEventArgs e)
+        {
+            if (!ReadOnly || e.Button != MouseButtons.Left || TableStyles.Count == 0 || DataSource == null) return;
+            HitTestInfo hit = HitTest(e.X, e.Y);
+            if (hit.Type != HitTestType.Cell || hit.Column >= TableStyles[0].GridColumnStyles.Count) return;
+            var column = TableStyles[0].GridColumnStyles[hit.Column] as DataGridBoolColumn;
+            var row = ((CurrencyManager)BindingContext[DataSource, DataMember]).List[hit.Row] as DataRowView;
+            if (column == null || column.ReadOnly || row == null) return;
+            object value = row.Row[column.MappingName];
+            row.Row[column.MappingName] = !(value is bool && (bool)value);
+        }
+
+        // The bound list, watched so that values changed by code (an audit's new status, ticking every
+        // row) show at once: Mono's DataGrid does not repaint them by itself.
+        private IBindingList watched;
 
         protected override void OnDataSourceChanged(EventArgs e)
         {
-            if (!letGo)
-            {
-                if (boundTable != null)
-                {
-                    boundTable.RowChanging -= OnFirstRow;
-                    boundTable.RowChanged -= OnFirstRow;
-                }
-                boundTable = DataSource as DataTable;
-                if (boundTable != null)
-                {
-                    boundTable.RowChanging += OnFirstRow;
-                    boundTable.RowChanged += OnFirstRow;
-                }
-            }
             base.OnDataSourceChanged(e);
+            if (watched != null) watched.ListChanged -= ListChanged;
+            watched = DataSource == null || BindingContext == null ? null : ((CurrencyManager)BindingContext[DataSource, DataMember]).List as IBindingList;
+            if (watched != null) watched.ListChanged += ListChanged;
+            // A read-only list takes no new rows; Mono would otherwise edit a new row it never shows
+            // and fail on entering an empty list.
+            var view = watched as DataView;
+            if (view != null && ReadOnly) view.AllowNew = false;
+            if (letGo) return;
+            if (table != null)
+            {
+                table.RowChanging -= FirstRow;
+                table.RowChanged -= FirstRow;
+            }
+            table = DataSource as DataTable;
+            if (table != null)
+            {
+                table.RowChanging += FirstRow;
+                table.RowChanged += FirstRow;
+            }
         }
 
         // Mono's DataGrid fails on the first row added to an empty list (it moves to the row before it
-        // knows of it, and stays stuck), so the grid lets go of the list while that row goes in.
-        private void OnFirstRow(object sender, DataRowChangeEventArgs e)
+        // knows of it, and then ignores every later choice of a cell), so the grid lets go of the list
+        // while that row goes in.
+        private DataTable table;
+        private bool letGo;
+
+        private void FirstRow(object sender, DataRowChangeEventArgs e)
         {
             if (e.Action != DataRowAction.Add || BindingContext == null) return;
-            if (!letGo && BindingContext[boundTable, DataMember].Count == 0)
+            if (!letGo && BindingContext[table, DataMember].Count == 0)
             {
                 letGo = true;
                 SetDataBinding(null, DataMember);
             }
             else if (letGo && e.Row.RowState != DataRowState.Detached)
             {
-                SetDataBinding(boundTable, DataMember);
+                SetDataBinding(table, DataMember);
                 letGo = false;
             }
+        }
+
+        private void ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType != ListChangedType.ItemChanged || IsDisposed) return;
+            // A read-only grid keeps no edit: the current check-box cell shows its row's value.
+            DataGridCell cell = CurrentCell;
+            if (ReadOnly && TableStyles.Count > 0 && cell.ColumnNumber >= 0 && cell.ColumnNumber < TableStyles[0].GridColumnStyles.Count
+                && TableStyles[0].GridColumnStyles[cell.ColumnNumber] is DataGridBoolColumn)
+                EndEdit(TableStyles[0].GridColumnStyles[cell.ColumnNumber], cell.RowNumber, true);
+            Invalidate();
         }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)

@@ -1,6 +1,6 @@
 // Stand-in for the client platform (ZJGL_ZJ.Pub.Control): the list-above, card-below bill form.
 // On load it raises DictLoad, then GetData (the form hands back its DataSet), binds the grid, adds
-// row 0 when the list is empty and AutoAddWhileNoRecords is set, raises CardBind and RowSelectChanged,
+// row 0 when the list is empty and AutoAddWhileNoRecords is set, raises CardBind and (with a row) RowSelectChanged,
 // and only then the form's own Load handlers. Add, Delete, Save, Cancel and Back sit in pnlButton.
 using System;
 using System.ComponentModel;
@@ -48,7 +48,7 @@ namespace Zalsatix.ZJGL_ZJ.Pub.Control
             panelEx1 = new PanelEx();
             panelEx2 = new PanelEx();
             pageCtrl = new Panel();
-            grid1 = new DataGridEx { Dock = DockStyle.Fill, ReadOnly = true, CaptionVisible = false };
+            grid1 = new DataGridEx { Name = "grid1", Dock = DockStyle.Fill, ReadOnly = true, CaptionVisible = false };
             panelEx2.Controls.Add(grid1);
             pnlOuter.Controls.Add(panelEx1);
             pnlOuter.Controls.Add(panelEx2);
@@ -85,9 +85,6 @@ namespace Zalsatix.ZJGL_ZJ.Pub.Control
                 LoadData();
             }
             base.OnLoad(e);
-            // the form's Load handlers may write defaults straight into the row: the card shows them
-            if (dataMgr != null)
-                foreach (Binding binding in dataMgr.Bindings) binding.ReadValue();
         }
 
         /// <summary>Fetches the list again (GetData) and binds the grid and the card to it.</summary>
@@ -95,14 +92,7 @@ namespace Zalsatix.ZJGL_ZJ.Pub.Control
         {
             var args = new GridDataEventArgs();
             if (GetData != null) GetData(this, args);
-            if (dataMgr != null)
-            {
-                dataMgr.PositionChanged -= OnPositionChanged;
-                // the card is bound again to the new list: bindings to the old one go
-                var old = new Binding[dataMgr.Bindings.Count];
-                dataMgr.Bindings.CopyTo(old, 0);
-                foreach (Binding binding in old) binding.Control.DataBindings.Remove(binding);
-            }
+            if (dataMgr != null) dataMgr.PositionChanged -= OnPositionChanged;
             ds = args.newDataSet ?? new DataSet();
             if (ds.Tables.Count == 0) ds.Tables.Add();
             DataTable table = ds.Tables[0];
@@ -114,14 +104,16 @@ namespace Zalsatix.ZJGL_ZJ.Pub.Control
                 grid1.TableStyles[0].MappingName = table.TableName;
             grid1.DataSource = table;
             dataMgr = BindingContext[table];
-            dataMgr.PositionChanged += OnPositionChanged;
             if (CardBind != null) CardBind(this, new GridCardEventArgs { Table = table });
+            // after the card's bindings, so that RowSelectChanged finds the card showing the new row
+            dataMgr.PositionChanged += OnPositionChanged;
             OnPositionChanged(this, EventArgs.Empty);
         }
 
         private void OnPositionChanged(object sender, EventArgs e)
         {
-            if (RowSelectChanged != null) RowSelectChanged(this, new GridEventArgs { Row = CurrentRow });
+            // raised only for a row: the forms read the current row without checking for one
+            if (RowSelectChanged != null && CurrentRow != null) RowSelectChanged(this, new GridEventArgs { Row = CurrentRow });
         }
 
         private void Add(object sender, EventArgs e)
