@@ -1691,10 +1691,9 @@ namespace Zalsatix.Deposit.Control
 
         private void txtTZED_LostFocusBefore(object sender, Zalsatix.GS.Public.Biz.Control.ActionContinueEventArgs e)
         {
-            // Both commas and dots are stripped, e.g. "1,234.50" becomes "123450", so a decimal
-            // point is removed rather than kept.
+            // The grouping commas are stripped, e.g. "1,234.50" becomes "1234.50"; the decimal
+            // point stays, so the saved limit is the one typed.
             this.txtTZED.Text = this.txtTZED.Text.ToString().Replace(",","");
-            this.txtTZED.Text = this.txtTZED.Text.ToString().Replace(".", "");
         }
 
 	}

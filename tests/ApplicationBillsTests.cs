@@ -79,7 +79,7 @@ namespace Zalsatix.Deposit.Tests
 
         private static void Insert(string nm, string xybh, string type, string status, string unit)
         {
-            Sql("insert into ZJXYB (zjxyb_nm, ZJXYB_XYBH, ZJXYB_LXBH, zjxyb_xyzt, ZJXYB_JGBH, ZJXYB_DWBH, ZJXYB_JE, ZJXYB_SQRQ) values (@p0, @p1, @p2, @p3, '01', @p4, 100, '20240105')",
+            Sql("insert into ZJXYB (zjxyb_nm, ZJXYB_XYBH, ZJXYB_LXBH, zjxyb_xyzt, ZJXYB_JGBH, ZJXYB_DWBH, ZJXYB_JE, ZJXYB_SQR, ZJXYB_SQRQ) values (@p0, @p1, @p2, @p3, '01', @p4, 100, '李四', '20240105')",
                 nm, xybh, type, status, unit);
         }
 
@@ -215,6 +215,60 @@ namespace Zalsatix.Deposit.Tests
             bill.Close();
             Assert.Equal("F", NumberState(2));
             Assert.Equal("U", NumberState(1));
+        }
+        [Fact]
+        public void OverdraftModeDecidesWhetherRatioOrLimitIsRequired()
+        {
+            SignIn(centreUser: false);
+            Accounts();
+            var bill = OpenBill<Zalsatix.Deposit.Control.OverdraftAgreementApplication>("05");
+            Pick(bill, "txtCCZH", "1001");
+            Click(bill, "btn_Save");
+            Assert.Equal("透支比例不能为空！", Messages.Last());
+
+            Find<ComboBox>(bill, "comBoxTZFS").SelectedValue = "2";
+            Assert.Equal("0", Text(bill, "txtTZBL"));
+            Assert.False(Find<TextBoxEx>(bill, "txtTZBL").Enabled);
+            Assert.False(Find<TextBoxEx>(bill, "txtTZED").ReadOnly);
+            Click(bill, "btn_Save");
+            Assert.Equal("透支额度不能为空！", Messages.Last());
+
+            Type(bill, "txtTZED", "1,234.50");
+            Assert.Equal("1234.50", Text(bill, "txtTZED"));
+            Click(bill, "btn_Save");
+            Assert.Equal("保存成功！", Messages.Last());
+            DataRow saved = Agreement();
+            Assert.Equal(new object[] { "2", 1234.5, 0.0 }, new[] { "ZJXYB_TZFS", "ZJXYB_JE", "ZJXYB_TZBL" }.Select(c => saved[c]).ToArray());
+            bill.Close();
+        }
+
+        [Fact]
+        public void LinkedAccountsFollowTheSelectedAgreementAndAreReplacedOnSave()
+        {
+            SignIn(centreUser: false);
+            Accounts();
+            Insert("N1", "X1", "06", "01", "0101");
+            Insert("N2", "X2", "06", "05", "0101");
+            Sql("insert into ZJXYZH (ZJXYZH_XYNM, ZJXYZH_ZHNM) values ('N1', 'A1'), ('N1', 'A2'), ('N2', 'A1')");
+            var bill = OpenBill<Zalsatix.Deposit.Control.ZJXEXYSQBill>("06");
+            var grid = Find<DataGridEx>(bill, "grid2");
+            System.Func<string[]> linked = () => ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => (string)r["zjzh_zhbh"]).ToArray();
+            Assert.Equal(new[] { "1001", "1002" }, linked());
+
+            Find<DataGridEx>(bill, "grid1").CurrentRowIndex = 1;
+            Pump();
+            Assert.Equal("X2", Text(bill, "txtXYBH"));
+            Assert.Equal(new[] { "1001" }, linked());
+
+            Click(bill, "btnXG");
+            Click(bill, "btnLRDel");
+            Assert.Empty(linked());
+            Link(bill, "1003");
+            Click(bill, "btn_Save");
+            Assert.Equal("保存成功！", Messages.Last());
+            Assert.Equal(new[] { "N1 A1", "N1 A2", "N2 A3" }, Rows("select ZJXYZH_XYNM || ' ' || ZJXYZH_ZHNM from ZJXYZH order by 1")
+                .Rows.Cast<DataRow>().Select(r => (string)r[0]).ToArray());
+            bill.Close();
         }
     }
 }
