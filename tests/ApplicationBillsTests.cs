@@ -94,7 +94,7 @@ namespace Zalsatix.Deposit.Tests
             Insert("N4", "X4", "04", "01", "0102");
             var bill = OpenBill<Zalsatix.Deposit.Control.ZJYHXYSQBill>("04");
             Assert.Equal("银行协定协议申请", bill.Text);
-            Assert.Equal("X1", Text(bill, "txtXYBH"));
+            Assert.Equal(new[] { "X1" }, ((DataTable)Find<DataGridEx>(bill, "grid1").DataSource).Rows.Cast<DataRow>().Select(r => r["ZJXYB_XYBH"]).ToArray());
 
             Click(bill, "btn_Add");
             Assert.Equal("0101010001", Text(bill, "txtXYBH"));
