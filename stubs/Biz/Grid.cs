@@ -104,10 +104,9 @@ namespace Zalsatix.GS.Public.Biz.Control
         private void ListChanged(object sender, ListChangedEventArgs e)
         {
             if (e.ListChangedType != ListChangedType.ItemChanged || IsDisposed) return;
-            // A read-only grid keeps no edit: the current check-box cell shows its row's value.
+            // A read-only grid keeps no edit: the current cell shows its row's value, not the one it was entered with.
             DataGridCell cell = CurrentCell;
-            if (ReadOnly && TableStyles.Count > 0 && cell.ColumnNumber >= 0 && cell.ColumnNumber < TableStyles[0].GridColumnStyles.Count
-                && TableStyles[0].GridColumnStyles[cell.ColumnNumber] is DataGridBoolColumn)
+            if (ReadOnly && TableStyles.Count > 0 && cell.ColumnNumber >= 0 && cell.ColumnNumber < TableStyles[0].GridColumnStyles.Count)
                 EndEdit(TableStyles[0].GridColumnStyles[cell.ColumnNumber], cell.RowNumber, true);
             Invalidate();
         }
@@ -142,5 +141,12 @@ namespace Zalsatix.GS.Public.Biz.Control
         public string StandardParameter { get; set; }
         public string Text { get { return HeaderText; } set { HeaderText = value; } }
         public bool Visible { get; set; } = true;
+
+        /// <summary>A read-only cell opens no edit box (Mono's would go on showing the value it opened with).</summary>
+        protected override void Edit(CurrencyManager source, int rowNum, System.Drawing.Rectangle bounds, bool readOnly, string displayText, bool cellIsVisible)
+        {
+            if (readOnly || ReadOnly) return;
+            base.Edit(source, rowNum, bounds, readOnly, displayText, cellIsVisible);
+        }
     }
 }
