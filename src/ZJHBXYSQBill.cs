@@ -1465,8 +1465,12 @@ namespace Zalsatix.Deposit.Control
         //换行时
         private void ZJNBTZBill_RowSelectChanged(object sender, Zalsatix.GS.Public.Biz.Control.GridEventArgs e)
         {
-            // Only the upward limit's upper-case text is refreshed here. CardBind refreshes both.
+            // Both limits are written in capitals again for the selected row.
             JeToUpper();
+            XBJeToUpper();
+            // The sweep-account help filters on the selected agreement's account and currency.
+            F_ZHNM = e.Row["ZJXYB_XYZH"].ToString();
+            cczhBZBH = e.Row["ZJXYB_BZBH"].ToString();
             cannotFocus();
             // Moving to another row leaves edit mode and locks the fields.
             ifSaveFlag = "S";

@@ -217,6 +217,20 @@ namespace Zalsatix.Deposit.Tests
             Assert.Equal("U", NumberState(1));
         }
         [Fact]
+        public void ModifyingASavedTransferAgreementOffersTheSweepAccountsOfItsAccount()
+        {
+            SignIn(centreUser: false);
+            Accounts();
+            Insert("N1", "X1", "07", "01", "0101");
+            Sql("update ZJXYB set ZJXYB_XYZH = 'A1', ZJXYB_BZBH = 'RMB'");
+            var bill = OpenBill<Zalsatix.Deposit.Control.ZJHBXYSQBill>("07");
+            Click(bill, "btnXG");
+            Find<TextHelp>(bill, "txtSHXBZH").ShowHelp();
+            Assert.Equal(new[] { "1002" }, HelpLists.Last());
+            bill.Close();
+        }
+
+        [Fact]
         public void OverdraftModeDecidesWhetherRatioOrLimitIsRequired()
         {
             SignIn(centreUser: false);
