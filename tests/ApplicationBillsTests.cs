@@ -10,11 +10,6 @@ namespace Zalsatix.Deposit.Tests
     /// <summary>The application bills 04-07, each opened from the application entry panel by a user of unit 0101.</summary>
     public class ApplicationBillsTests : Harness
     {
-        private static T Find<T>(System.Windows.Forms.Control parent, string name) where T : System.Windows.Forms.Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
         /// <summary>Inside accounts 1001/1002 (RMB), 1003 (USD), 2001 (unit 0102); bank account 6001 at bank B1.</summary>
         private void Accounts()
         {
@@ -37,12 +32,6 @@ namespace Zalsatix.Deposit.Tests
             Find<Button>(panel, "btnOk").PerformClick();
             Pump();
             return Application.OpenForms.OfType<T>().Single();
-        }
-
-        private static void Click(Form bill, string name)
-        {
-            Find<Button>(bill, name).PerformClick();
-            Pump();
         }
 
         private static string Text(Form bill, string box)

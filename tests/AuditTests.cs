@@ -33,11 +33,6 @@ namespace Zalsatix.Deposit.Tests
                 nm, "XY-" + nm, type, status, unit.Substring(0, 2), unit, signed);
         }
 
-        private static T Box<T>(System.Windows.Forms.Control parent, string name) where T : System.Windows.Forms.Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
         private static DataGridEx Grid(TopListBottomCard bill)
         {
             return (DataGridEx)typeof(TopListBottomCard).GetField("grid1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(bill);
@@ -82,12 +77,12 @@ namespace Zalsatix.Deposit.Tests
             window.Show();
             Pump();
             HelpPicks.Enqueue("0101");
-            Box<TextHelp>(window, "txtDW").ShowHelp();
-            Box<ComboBox>(window, "cbxCKLX").SelectedValue = type;
-            Box<ComboBox>(window, "cbxCDZT").SelectedValue = status;
-            Box<TextBoxEx>(window, "txtQDRQ1").Text = from;
-            Box<TextBoxEx>(window, "txtQDRQ2").Text = to;
-            Box<Button>(window, "btnOk").PerformClick();
+            Find<TextHelp>(window, "txtDW").ShowHelp();
+            Find<ComboBox>(window, "cbxCKLX").SelectedValue = type;
+            Find<ComboBox>(window, "cbxCDZT").SelectedValue = status;
+            Find<TextBoxEx>(window, "txtQDRQ1").Text = from;
+            Find<TextBoxEx>(window, "txtQDRQ2").Text = to;
+            Find<Button>(window, "btnOk").PerformClick();
             Pump();
             return Application.OpenForms.OfType<TopListBottomCard>().Single();
         }
@@ -110,12 +105,12 @@ namespace Zalsatix.Deposit.Tests
             Form window = Zalsatix.Host.Program.Open("ZJXYSQAudit_Index", new string[0]);
             window.Show();
             Pump();
-            Box<Button>(window, "btnOk").PerformClick();
+            Find<Button>(window, "btnOk").PerformClick();
             Assert.Equal("必须选择单位！", Messages.Last());
             HelpPicks.Enqueue("0102");
-            Box<TextHelp>(window, "txtDW").ShowHelp();
+            Find<TextHelp>(window, "txtDW").ShowHelp();
             Assert.Equal(new[] { "0101", "0102" }, HelpLists.Last());
-            Assert.Equal("第二分公司", Box<TextBoxEx>(window, "txtDWMC").Text);
+            Assert.Equal("第二分公司", Find<TextBoxEx>(window, "txtDWMC").Text);
         }
 
         [Fact]
@@ -126,10 +121,10 @@ namespace Zalsatix.Deposit.Tests
             TopListBottomCard bill = OpenBill("03");
             Assert.Equal("内部协定协议审核", bill.Text);
             Click(bill, "修改(&M)");
-            Assert.False(Box<TextBoxEx>(bill, "txtZY").ReadOnly);
-            Box<TextBoxEx>(bill, "txtZY").Text = "续签";
-            Box<TextBoxEx>(bill, "txtDQRQ").Text = "2025.06.30";
-            Box<TextBoxEx>(bill, "txtNLV").Text = "2.5";
+            Assert.False(Find<TextBoxEx>(bill, "txtZY").ReadOnly);
+            Find<TextBoxEx>(bill, "txtZY").Text = "续签";
+            Find<TextBoxEx>(bill, "txtDQRQ").Text = "2025.06.30";
+            Find<TextBoxEx>(bill, "txtNLV").Text = "2.5";
             Click(bill, "保存(&S)");
             Assert.Equal("保存成功！", Messages.Last());
             DataRow row = Stored("n1");
@@ -139,7 +134,7 @@ namespace Zalsatix.Deposit.Tests
             Assert.Equal("审核成功！", Messages.Last());
             row = Stored("n1");
             Assert.Equal(new object[] { "04", "张三", Today }, new[] { row[0], row[1], row[2] });
-            Assert.False(Box<Button>(bill, "btnSH").Enabled);
+            Assert.False(Find<Button>(bill, "btnSH").Enabled);
         }
 
         [Fact]
@@ -151,9 +146,9 @@ namespace Zalsatix.Deposit.Tests
             TopListBottomCard bill = OpenBill("04");
             Assert.Equal("银行协定协议审核", bill.Text);
             Click(bill, "修改(&M)");
-            Box<RadioButtonList>(bill, "rbJXFS").RadioValue = "1";
+            Find<RadioButtonList>(bill, "rbJXFS").RadioValue = "1";
             HelpPicks.Enqueue("L1");
-            Box<TextHelp>(bill, "txtFDLV").ShowHelp();
+            Find<TextHelp>(bill, "txtFDLV").ShowHelp();
             Assert.Equal(new[] { "L1" }, HelpLists.Last());
             Click(bill, "保存(&S)");
             DataRow row = Stored("n1");
@@ -190,7 +185,7 @@ namespace Zalsatix.Deposit.Tests
             Sql("insert into ZJXYZH values ('n1', 'A1'), ('n1', 'A2')");
             TopListBottomCard bill = OpenBill("06");
             Assert.Equal(1, Count(Grid(bill)));
-            DataGridEx accounts = Box<DataGridEx>(bill, "grid2");
+            DataGridEx accounts = Find<DataGridEx>(bill, "grid2");
             Assert.Equal(new object[] { "1001", "1002" }, new[] { accounts[0, 0], accounts[1, 0] });
             Click(bill, "审核(&A)");
             Assert.Equal("04", Stored("n1")[0]);
@@ -235,14 +230,14 @@ namespace Zalsatix.Deposit.Tests
             Agreement("n1", "07", "03");
             string[] buttons = { "btnSH", "btnQXSH", "btnXG", "btnReject" };
             TopListBottomCard bill = OpenBill("07");
-            Assert.Equal(new[] { false, false, true, true }, buttons.Select(n => Box<Button>(bill, n).Enabled).ToArray());
+            Assert.Equal(new[] { false, false, true, true }, buttons.Select(n => Find<Button>(bill, n).Enabled).ToArray());
             bill.Close();
 
             Sql("insert into DATARIGHT values ('张三', 'ZJXYGLBTQX', 'SHQXSH')");
             Sql("update ZJXYB set zjxyb_xyzt = '04'");
             bill = OpenBill("07", "04");
             Assert.Equal(1, Count(Grid(bill)));
-            Assert.Equal(new[] { false, true, false, false }, buttons.Select(n => Box<Button>(bill, n).Enabled).ToArray());
+            Assert.Equal(new[] { false, true, false, false }, buttons.Select(n => Find<Button>(bill, n).Enabled).ToArray());
         }
 
         [Fact]
@@ -256,10 +251,10 @@ namespace Zalsatix.Deposit.Tests
             bill.Show();
             Pump();
             Assert.Equal(1, Count(Grid(bill)));
-            Assert.Equal("XY-n2", Box<TextBoxEx>(bill, "txtXYBH").Text);
-            Assert.True(Box<TextBoxEx>(bill, "txtZY").ReadOnly);
-            Assert.False(Box<Button>(bill, "btnQXSH").Enabled);
-            Assert.True(Box<Button>(bill, "btnPrint").Enabled);
+            Assert.Equal("XY-n2", Find<TextBoxEx>(bill, "txtXYBH").Text);
+            Assert.True(Find<TextBoxEx>(bill, "txtZY").ReadOnly);
+            Assert.False(Find<Button>(bill, "btnQXSH").Enabled);
+            Assert.True(Find<Button>(bill, "btnPrint").Enabled);
         }
     }
 }

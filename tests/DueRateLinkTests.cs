@@ -42,11 +42,6 @@ namespace Zalsatix.Deposit.Tests
             return form;
         }
 
-        private static T Find<T>(System.Windows.Forms.Control parent, string name) where T : System.Windows.Forms.Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
         private static void Raise(System.Windows.Forms.Control control, string method, EventArgs e)
         {
             typeof(System.Windows.Forms.Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });

@@ -8,11 +8,6 @@ namespace Zalsatix.Deposit.Tests
 {
     public class EntryPanelTests : Harness
     {
-        private static T Find<T>(System.Windows.Forms.Control parent, string name) where T : System.Windows.Forms.Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
         private Form Open()
         {
             Form window = Zalsatix.Host.Program.Open("ZJXYSQ_Index", new string[0]);

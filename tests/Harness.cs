@@ -55,6 +55,19 @@ namespace Zalsatix.Deposit.Tests
             return PubFunctionClient.Current.Query(sql, args).Tables[0];
         }
 
+        /// <summary>The control of that name anywhere on the form.</summary>
+        protected static T Find<T>(System.Windows.Forms.Control parent, string name) where T : System.Windows.Forms.Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>Clicks the named button of the form and lets the form finish.</summary>
+        protected static void Click(Form bill, string name)
+        {
+            Find<Button>(bill, name).PerformClick();
+            Pump();
+        }
+
         /// <summary>Runs the message loop until nothing is left to do.</summary>
         protected static void Pump()
         {

@@ -8,11 +8,6 @@ namespace Zalsatix.Deposit.Tests
 {
     public class InternalApplicationTests : Harness
     {
-        private static T Find<T>(System.Windows.Forms.Control parent, string name) where T : System.Windows.Forms.Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
         private void Accounts()
         {
             Sql("insert into LSWBZD (LSWBZD_BZBH, LSWBZD_BZMC) values ('RMB', '人民币')");
@@ -35,12 +30,6 @@ namespace Zalsatix.Deposit.Tests
             ZJNBXYSQBill bill = Application.OpenForms.OfType<ZJNBXYSQBill>().Single();
             Assert.Equal("内部协定协议申请", bill.Text);
             return bill;
-        }
-
-        private static void Click(Form bill, string name)
-        {
-            Find<Button>(bill, name).PerformClick();
-            Pump();
         }
 
         [Fact]

@@ -14,11 +14,6 @@ namespace Zalsatix.Deposit.Tests
     {
         private static readonly string Today = DateTime.Today.ToString("yyyyMMdd");
 
-        private static T Find<T>(System.Windows.Forms.Control parent, string name) where T : System.Windows.Forms.Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
         private static string Box(System.Windows.Forms.Control form, string name)
         {
             return Find<System.Windows.Forms.Control>(form, name).Text;

@@ -578,12 +578,9 @@ namespace Zalsatix.ZJGL_ZJ.XY.Control.WSClient
             return Typed(raw);
         }
 
-        // x.col for text columns, CAST(x.col AS TEXT) AS col for numbers.
         private static string ColumnList(Dictionary<string, string> columns)
         {
-            return string.Join(", ", columns.Select(c => IsNumericType(c.Value)
-                ? "CAST(x." + c.Key + " AS TEXT) AS " + c.Key
-                : "x." + c.Key));
+            return string.Join(", ", columns.Select(c => "x." + c.Key));
         }
 
         private static bool IsNumericType(string type)
