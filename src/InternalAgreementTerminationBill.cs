@@ -1308,9 +1308,9 @@ namespace Zalsatix.Deposit.Control {
 			string vstate="";
 			if(lcflag!="1")
 			{
-				// Parts 0 to 6 of Where are organisation code, unit code, unit name, ZZCS, audit
-				// state, amount from and amount to. A shorter string throws before the service
-				// call.
+				// Parts 0 to 6 of Where are centre, unit, agreement type, unit name, status and the
+				// signing dates from and to; the unit name is not passed to the query. A shorter
+				// string throws before the service call.
 				string[] tempWhere=where.Split(',');			
 				string JGBH=tempWhere[0];
 				psCurZJJGBH=JGBH;
