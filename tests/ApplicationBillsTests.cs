@@ -25,13 +25,7 @@ namespace Zalsatix.Deposit.Tests
         /// <summary>The entry panel as the host opens it: the user's unit is filled in; choose the type and press OK.</summary>
         private T OpenBill<T>(string type) where T : TopListBottomCard
         {
-            Form panel = Zalsatix.Host.Program.Open("ZJXYSQ_Index", new string[0]);
-            panel.Show();
-            Pump();
-            Find<ComboBox>(panel, "cbxCKLX").SelectedValue = type;
-            Find<Button>(panel, "btnOk").PerformClick();
-            Pump();
-            return Application.OpenForms.OfType<T>().Single();
+            return OpenFromPanel<T>("ZJXYSQ_Index", panel => Find<ComboBox>(panel, "cbxCKLX").SelectedValue = type);
         }
 
         private static string Text(Form bill, string box)

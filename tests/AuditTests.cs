@@ -73,18 +73,15 @@ namespace Zalsatix.Deposit.Tests
         // the panel as the host opens it: the unit from its help, then type, status and dates, then OK
         private TopListBottomCard OpenBill(string type, string status = "03", string from = "", string to = "")
         {
-            Form window = Zalsatix.Host.Program.Open("ZJXYSQAudit_Index", new string[0]);
-            window.Show();
-            Pump();
-            HelpPicks.Enqueue("0101");
-            Find<TextHelp>(window, "txtDW").ShowHelp();
-            Find<ComboBox>(window, "cbxCKLX").SelectedValue = type;
-            Find<ComboBox>(window, "cbxCDZT").SelectedValue = status;
-            Find<TextBoxEx>(window, "txtQDRQ1").Text = from;
-            Find<TextBoxEx>(window, "txtQDRQ2").Text = to;
-            Find<Button>(window, "btnOk").PerformClick();
-            Pump();
-            return Application.OpenForms.OfType<TopListBottomCard>().Single();
+            return OpenFromPanel<TopListBottomCard>("ZJXYSQAudit_Index", window =>
+            {
+                HelpPicks.Enqueue("0101");
+                Find<TextHelp>(window, "txtDW").ShowHelp();
+                Find<ComboBox>(window, "cbxCKLX").SelectedValue = type;
+                Find<ComboBox>(window, "cbxCDZT").SelectedValue = status;
+                Find<TextBoxEx>(window, "txtQDRQ1").Text = from;
+                Find<TextBoxEx>(window, "txtQDRQ2").Text = to;
+            });
         }
 
         [Fact]

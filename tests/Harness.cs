@@ -68,6 +68,19 @@ namespace Zalsatix.Deposit.Tests
             Pump();
         }
 
+        /// <summary>Opens an entry panel as the host does, lets the test fill it in, presses OK and
+        /// gives back the bill the panel opened.</summary>
+        protected static T OpenFromPanel<T>(string panel, Action<Form> fill) where T : Form
+        {
+            Form window = Zalsatix.Host.Program.Open(panel, new string[0]);
+            window.Show();
+            Pump();
+            fill(window);
+            Find<Button>(window, "btnOk").PerformClick();
+            Pump();
+            return Application.OpenForms.OfType<T>().Single();
+        }
+
         /// <summary>Runs the message loop until nothing is left to do.</summary>
         protected static void Pump()
         {

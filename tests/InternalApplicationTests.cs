@@ -20,14 +20,11 @@ namespace Zalsatix.Deposit.Tests
         /// <summary>Opens the application entry panel as a centre user, picks unit 0101 and opens the bill of type 03.</summary>
         private ZJNBXYSQBill OpenBill()
         {
-            Form panel = Zalsatix.Host.Program.Open("ZJXYSQ_Index", new string[0]);
-            panel.Show();
-            Pump();
-            HelpPicks.Enqueue("0101");
-            Find<TextHelp>(panel, "txtDW").ShowHelp();
-            Find<Button>(panel, "btnOk").PerformClick();
-            Pump();
-            ZJNBXYSQBill bill = Application.OpenForms.OfType<ZJNBXYSQBill>().Single();
+            ZJNBXYSQBill bill = OpenFromPanel<ZJNBXYSQBill>("ZJXYSQ_Index", panel =>
+            {
+                HelpPicks.Enqueue("0101");
+                Find<TextHelp>(panel, "txtDW").ShowHelp();
+            });
             Assert.Equal("内部协定协议申请", bill.Text);
             return bill;
         }

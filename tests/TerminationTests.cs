@@ -44,17 +44,14 @@ namespace Zalsatix.Deposit.Tests
         /// signing dates, presses OK and gives back the bill it opened.</summary>
         private TopListBottomCard OpenBill(string type, string from = "", string to = "")
         {
-            Form window = Zalsatix.Host.Program.Open("ZJXYZZ_Index", new string[0]);
-            window.Show();
-            Pump();
-            HelpPicks.Enqueue("0101");
-            Find<TextHelp>(window, "txtDW").ShowHelp();
-            Find<ComboBox>(window, "cbxCKLX").SelectedValue = type;
-            Find<TextBoxEx>(window, "txtQDRQ1").Text = from;
-            Find<TextBoxEx>(window, "txtQDRQ2").Text = to;
-            Find<Button>(window, "btnOk").PerformClick();
-            Pump();
-            return Application.OpenForms.OfType<TopListBottomCard>().Single();
+            return OpenFromPanel<TopListBottomCard>("ZJXYZZ_Index", window =>
+            {
+                HelpPicks.Enqueue("0101");
+                Find<TextHelp>(window, "txtDW").ShowHelp();
+                Find<ComboBox>(window, "cbxCKLX").SelectedValue = type;
+                Find<TextBoxEx>(window, "txtQDRQ1").Text = from;
+                Find<TextBoxEx>(window, "txtQDRQ2").Text = to;
+            });
         }
 
         private static DataTable List(TopListBottomCard bill)
