@@ -1378,7 +1378,7 @@ namespace Zalsatix.Deposit.Control{
         }
 
         /// <summary>
-        /// State "03" enables saving and termination, and "04" disables them. Any other state
+        /// State "03" enables saving and termination; "04" leaves them as Load set them, disabled only in a read-only opening (lcflag "1"). Any other state
         /// leaves the buttons as they were.
         /// </summary>
         private void ZJNBDQBill_RowSelectChanged(object sender, GridEventArgs e)
@@ -1389,7 +1389,7 @@ namespace Zalsatix.Deposit.Control{
             }
             if (this.ds.Tables[0].Rows[this.dataMgr.Position]["zjxyb_xyzt"].ToString() == "04")
             {
-                this.operateBtnState("not");
+                this.operateBtnState(this.lcflag == "1" ? "not" : "yes");
             }
             // Both limits are written in capitals again for the selected row.
             this.JeToUpper();

@@ -1539,7 +1539,7 @@ namespace Zalsatix.Deposit.Control
 			}
 			else if(ds.Tables[0].Rows[dataMgr.Position]["zjxyb_xyzt"].ToString() == "04")//协议状态为“有效”
 			{
-				operateBtnState("not");
+				operateBtnState(lcflag == "1" ? "not" : "yes");
 			}
 			JeToUpper();
 			if(e.Row["zjxyb_jzrq"].ToString().Length == 0)

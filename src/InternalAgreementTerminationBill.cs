@@ -1472,14 +1472,14 @@ namespace Zalsatix.Deposit.Control {
 
 		private void ZJNBDQBill_RowSelectChanged(object sender, Zalsatix.GS.Public.Biz.Control.GridEventArgs e)
 		{
-			// Agreement state "03" enables Save and Terminate, and "04" disables them.
+			// Agreement state "03" enables Save and Terminate; "04" leaves them as Load set them, disabled only in a read-only opening.
 			if(ds.Tables[0].Rows[dataMgr.Position]["zjxyb_xyzt"].ToString()=="03")
 			{
 				operateBtnState("yes");
 			}
 			if(ds.Tables[0].Rows[dataMgr.Position]["zjxyb_xyzt"].ToString()=="04")
 			{
-				operateBtnState("not");
+				operateBtnState(lcflag == "1" ? "not" : "yes");
 			}
 			JeToUpper();
 			// Only when the row has no end date do the signing date, start date and rate become

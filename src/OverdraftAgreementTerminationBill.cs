@@ -1571,7 +1571,7 @@ namespace Zalsatix.Deposit.Control
             }
             if (ds.Tables[0].Rows[dataMgr.Position]["zjxyb_xyzt"].ToString() == "04")
             {
-                operateBtnState("not");
+                operateBtnState(this.lcflag == "1" ? "not" : "yes");
 
             }
 

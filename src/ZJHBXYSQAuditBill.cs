@@ -1660,9 +1660,8 @@ namespace Zalsatix.Deposit.Control
         }
         private void XBJeToUpper()
         {
-            // Unlike JeToUpper, "0.00" is not caught here; it parses to zero and is passed to the
-            // number-to-words routine as "0".
-            if (this.txtXBJE.Text.ToString().Trim() == null || this.txtXBJE.Text.ToString().Trim() == "0" || this.txtXBJE.Text.ToString().Trim() == "")
+            // Blank, "0" and "0.00" all show the zero text without parsing, as in JeToUpper.
+            if (this.txtXBJE.Text.ToString().Trim() == null || this.txtXBJE.Text.ToString().Trim() == "0" || this.txtXBJE.Text.ToString().Trim() == "0.00" || this.txtXBJE.Text.ToString().Trim() == "")
             {
                 this.txtXBJeUpper.Text = "零元整";
                 return;
@@ -1790,6 +1789,7 @@ namespace Zalsatix.Deposit.Control
                 cannotFocus();
             }
             JeToUpper();
+            XBJeToUpper();
             // An empty gsQX means no permission rows were found, so every action button is
             // disabled.
             if (gsQX.Length == 0)

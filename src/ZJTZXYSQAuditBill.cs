@@ -1594,6 +1594,7 @@ namespace Zalsatix.Deposit.Control
             txtSHR.BindData("Text", e.Table, "ZJXYB_SHR");
             txtSHRQ.BindData("Text", e.Table, "ZJXYB_SHRQ");
             comBoxTZFS.Enabled = true;
+            comBoxTZFS.DataBindings.Clear();
             comBoxTZFS.DataBindings.Add("SelectedValue", e.Table, "ZJXYB_TZFS");
             comBoxTZFS.Enabled = false;
             JeToUpper();

@@ -1385,15 +1385,15 @@ namespace Zalsatix.Deposit.Control
 		{			
 			GetBillLR(e.Row["ZJXYB_NM"].ToString());
 
-			// Status "03" enables saving and termination and "04" disables them. Any other status
-			// leaves the buttons as they were.
+			// Status "03" enables saving and termination; "04" leaves them as Load set them, disabled only
+			// in a read-only opening (lcflag "1"). Any other status leaves the buttons as they were.
 			if(ds.Tables[0].Rows[dataMgr.Position]["zjxyb_xyzt"].ToString()=="03")
 			{
 				operateBtnState("yes");
 			}
 			if(ds.Tables[0].Rows[dataMgr.Position]["zjxyb_xyzt"].ToString()=="04")
 			{
-				operateBtnState("not");
+				operateBtnState(lcflag=="1" ? "not" : "yes");
 			}
 
 			this.JeToUpper();

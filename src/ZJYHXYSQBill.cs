@@ -1072,6 +1072,7 @@ namespace Zalsatix.Deposit.Control
 			txtZY.BindData("Text", e.Table, "ZJXYB_BZ");
 			txtSQR.BindData("Text", e.Table, "ZJXYB_SQR");
 			txtSQRQ.BindData("Text", e.Table, "ZJXYB_SQRQ");
+			txtBank.BindData("Text", e.Table, "FULLNAME");
 			#region 设置开户银行
 			if(e.Table.Rows.Count<=0)
 			{

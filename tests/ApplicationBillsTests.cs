@@ -105,6 +105,7 @@ namespace Zalsatix.Deposit.Tests
             Assert.Equal("提交审批流成功！", Messages.Last());
             Assert.Equal("02", Rows("select zjxyb_xyzt from ZJXYB where zjxyb_nm = @p0", saved["zjxyb_nm"]).Rows[0][0]);
             Assert.Equal("X1", Text(bill, "txtXYBH"));
+            Assert.Equal("", Text(bill, "txtBank"));
             bill.Close();
         }
 

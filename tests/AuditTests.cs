@@ -25,12 +25,12 @@ namespace Zalsatix.Deposit.Tests
             Sql("insert into ZJZH (ZJZH_ZHNM, ZJZH_ZHBH, ZJZH_MC, zjzh_bzbh) values ('A1', '1001', '存款户', 'RMB'), ('A2', '1002', '结算户', 'RMB')");
         }
 
-        private static void Agreement(string nm, string type, string status, string unit = "0101", string signed = "20240105")
+        private static void Agreement(string nm, string type, string status, string unit = "0101", string signed = "20240105", double down = 300)
         {
             Sql("insert into ZJXYB (zjxyb_nm, ZJXYB_XYBH, ZJXYB_LXBH, zjxyb_xyzt, ZJXYB_JGBH, ZJXYB_DWBH, ZJXYB_XYZH, ZJXYB_DFZH, ZJXYB_JE, ZJXYB_SHJE," +
                 " ZJXYB_XHJE, ZJXYB_LL, ZJXYB_XM01, ZJXYB_XM03, ZJXYB_QDRQ, ZJXYB_QSRQ, ZJXYB_JZRQ, ZJXYB_SQR, ZJXYB_SQRQ) values" +
-                " (@p0, @p1, @p2, @p3, @p4, @p5, 'A1', 'A2', 1000, 500, 300, 0.0125, '0', '1', @p6, @p6, '20250105', '李四', '20240102')",
-                nm, "XY-" + nm, type, status, unit.Substring(0, 2), unit, signed);
+                " (@p0, @p1, @p2, @p3, @p4, @p5, 'A1', 'A2', 1000, 500, @p7, 0.0125, '0', '1', @p6, @p6, '20250105', '李四', '20240102')",
+                nm, "XY-" + nm, type, status, unit.Substring(0, 2), unit, signed, down);
         }
 
         private static DataGridEx Grid(TopListBottomCard bill)
@@ -41,6 +41,12 @@ namespace Zalsatix.Deposit.Tests
         private static int Count(DataGrid grid)
         {
             return ((DataTable)grid.DataSource).Rows.Count;
+        }
+
+        private static void Select(TopListBottomCard bill, int row)
+        {
+            bill.BindingContext[Grid(bill).DataSource].Position = row;
+            Pump();
         }
 
         private static void Click(System.Windows.Forms.Control form, string text)
@@ -125,7 +131,7 @@ namespace Zalsatix.Deposit.Tests
             Click(bill, "保存(&S)");
             Assert.Equal("保存成功！", Messages.Last());
             DataRow row = Stored("n1");
-            Assert.Equal(new object[] { "02", "续签", "20250630", "0.025" }, new[] { row[0], row[3], row[4], row[5] });
+            Assert.Equal(new object[] { "03", "续签", "20250630", "0.025" }, new[] { row[0], row[3], row[4], row[5] });
 
             Click(bill, "审核(&A)");
             Assert.Equal("审核成功！", Messages.Last());
@@ -166,7 +172,7 @@ namespace Zalsatix.Deposit.Tests
             DataGridEx grid = Grid(bill);
             Assert.Equal(2, Count(grid));
             // 协议编号 | 协议状态 | 协议账户 | 币种 | 协议金额
-            Assert.Equal(new object[] { "XY-in1", "审批中", "存款户", "人民币", "1,000.00" }, Enumerable.Range(0, 5).Select(c => grid[0, c]).ToArray());
+            Assert.Equal(new object[] { "XY-in1", "待审核", "存款户", "人民币", "1,000.00" }, Enumerable.Range(0, 5).Select(c => grid[0, c]).ToArray());
             Assert.Equal("待审核", grid[1, 1]);
 
             Click(bill, "审核(&A)");
@@ -205,19 +211,47 @@ namespace Zalsatix.Deposit.Tests
             Assert.Contains("ZJXYB_LXBH: 07", preview.Controls.OfType<TextBox>().Single().Text);
         }
 
-        [Fact]
-        public void StatusMovesFromSubmittedToAuditedBackToPendingAndBackToTheApplicant()
+        [Theory]
+        [InlineData("04"), InlineData("05")]
+        public void StatusMovesFromSubmittedToAuditedBackToPendingAndBackToTheApplicant(string type)
         {
             SignInAuditor();
-            Agreement("n1", "04", "02");
-            TopListBottomCard bill = OpenBill("04");
+            Agreement("n1", type, "02");
+            Agreement("n2", type, "03");
+            TopListBottomCard bill = OpenBill(type);
             Click(bill, "审核(&A)");
             Assert.Equal("04", Stored("n1")[0]);
             Click(bill, "取消审核(&C)");
             Assert.Equal(new object[] { "03", "", "" }, Stored("n1").ItemArray.Take(3).Select(v => v is DBNull ? "" : v).ToArray());
             Click(bill, "退回(&R)");
             Assert.Equal("01", Stored("n1")[0]);
-            Assert.Equal(0, Count(Grid(bill)));
+            Assert.Equal(1, Count(Grid(bill)));
+        }
+
+        [Fact]
+        public void ASubmittedAgreementIsAuditedAfterAnother()
+        {
+            SignInAuditor();
+            Agreement("n1", "03", "03");
+            Agreement("n2", "03", "02");
+            TopListBottomCard bill = OpenBill("03");
+            Click(bill, "审核(&A)");
+            Select(bill, 1);
+            Assert.Equal("待审核", Grid(bill)[1, 1]);
+            Click(bill, "审核(&A)");
+            Assert.Equal("04", Stored("n2")[0]);
+        }
+
+        [Fact]
+        public void TransferAuditWritesTheSelectedRowsDownwardLimitInCapitalsAndOpensOnAZeroOne()
+        {
+            SignInAuditor();
+            Agreement("n1", "07", "03", down: 0);
+            Agreement("n2", "07", "03", down: 300);
+            TopListBottomCard bill = OpenBill("07");
+            Assert.Equal("零元整", Find<TextBoxEx>(bill, "txtXBJeUpper").Text);
+            Select(bill, 1);
+            Assert.Equal("叁佰元整", Find<TextBoxEx>(bill, "txtXBJeUpper").Text);
         }
 
         [Fact]

@@ -196,16 +196,22 @@ namespace Zalsatix.Deposit.Tests
             Assert.Empty(Keys(bill));
         }
 
-        [Fact]
-        public void TerminateStaysEnabledOnlyUntilAnAuditedRowIsSelected()
+        [Theory]
+        [InlineData("03"), InlineData("04"), InlineData("05"), InlineData("06"), InlineData("07")]
+        public void AnyListedAgreementCanBeTerminatedInOneOpening(string type)
         {
             Start();
-            Agreement("N1", "04", "20240110");
-            Agreement("N2", "04", "20240320");
-            TopListBottomCard bill = OpenBill("04");
-            Assert.True(Find<Button>(bill, "btnSH").Enabled);
+            Agreement("N1", type, "20240110");
+            Agreement("N2", type, "20240220");
+            Agreement("N3", type, "20240320");
+            TopListBottomCard bill = OpenBill(type);
             Select(bill, 1);
-            Assert.False(Find<Button>(bill, "btnSH").Enabled);
+            Terminate(bill);
+            Assert.Equal(new[] { "N1", "N3" }, Keys(bill));
+            Select(bill, 1);
+            Terminate(bill);
+            Assert.Equal(new[] { "N1" }, Keys(bill));
+            Assert.Equal("06,06", string.Join(",", Rows("select zjxyb_xyzt from ZJXYB where zjxyb_nm in ('N2', 'N3')").Rows.Cast<DataRow>().Select(r => r[0])));
         }
 
         [Fact]

@@ -107,8 +107,9 @@ namespace Zalsatix.ZJGL_ZJ.XY.Control.WSClient
                 where.AddIn("x.ZJXYB_LXBH", Codes(type));
                 List<string> statuses = Codes(status);
                 // The approval workflow is not rebuilt: its stand-in passes every submission at once,
-                // so a query for pending audit (03) also lists the submitted agreements (02).
-                if (statuses.Contains(StatusPending) && !statuses.Contains(StatusSubmitted)) statuses.Add(StatusSubmitted);
+                // so a query for pending audit (03) also lists the submitted agreements (02), as 03.
+                bool passedOn = statuses.Contains(StatusPending) && !statuses.Contains(StatusSubmitted);
+                if (passedOn) statuses.Add(StatusSubmitted);
                 where.AddIn("x.zjxyb_xyzt", statuses);
                 string from = NormalizeDate(dateFrom), to = NormalizeDate(dateTo);
                 if (mode == "2")
@@ -124,6 +125,13 @@ namespace Zalsatix.ZJGL_ZJ.XY.Control.WSClient
                 }
                 string order = mode == "2" ? " ORDER BY " + EndDateExpr + ", x.ZJXYB_XYBH" : " ORDER BY x.ZJXYB_XYBH, x.zjxyb_nm";
                 DataTable table = Agreements(where, order);
+                foreach (DataRow row in table.Rows)
+                    if (passedOn && Text(row["zjxyb_xyzt"]) == StatusSubmitted)
+                    {
+                        row["zjxyb_xyzt"] = StatusPending;
+                        row["zjxyb_cdzt"] = "待审核";
+                    }
+                table.AcceptChanges();
                 if (mode == "2")
                 {
                     // the expiry list binds these names in lower case
