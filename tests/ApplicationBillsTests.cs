@@ -33,12 +33,13 @@ namespace Zalsatix.Deposit.Tests
             return Find<TextBoxEx>(bill, box).Text;
         }
 
-        /// <summary>Types into a box and leaves it, as a user does.</summary>
+        /// <summary>Types into a box key by key and leaves it, as a user does.</summary>
         private static void Type(Form bill, string box, string text)
         {
             TextBoxEx target = Find<TextBoxEx>(bill, box);
             target.Focus();
-            target.Text = text;
+            target.Text = "";
+            foreach (char key in text) target.SelectedText = key.ToString();
             Find<TextBoxEx>(bill, "txtZY").Focus();
             Pump();
         }
@@ -119,13 +120,17 @@ namespace Zalsatix.Deposit.Tests
             Assert.Equal("1", Find<ComboBox>(bill, "comBoxTZFS").SelectedValue);
             Pick(bill, "txtCCZH", "1001");
             Assert.Equal(new[] { "1001", "1002", "1003" }, HelpLists.Last());
-            Type(bill, "txtTZBL", "0.3");
+            Type(bill, "txtTZBL", "12.5");
             Click(bill, "btn_Save");
             Assert.Equal("保存成功！", Messages.Last());
             DataRow saved = Agreement();
-            Assert.Equal(new object[] { "05", "1", 0.3, "A1", "RMB" },
+            Assert.Equal(new object[] { "05", "1", 12.5, "A1", "RMB" },
                 new[] { "ZJXYB_LXBH", "ZJXYB_TZFS", "ZJXYB_TZBL", "ZJXYB_XYZH", "ZJXYB_BZBH" }.Select(c => saved[c]).ToArray());
 
+            Click(bill, "btn_Add");
+            Assert.Equal("", Text(bill, "txtTZBL"));
+            Find<DataGridEx>(bill, "grid1").CurrentRowIndex = 0;
+            Pump();
             Click(bill, "btn_Del");
             Assert.Equal("删除成功！", Messages.Last());
             Assert.Equal(0, Rows("select * from ZJXYB").Rows.Count);

@@ -204,6 +204,7 @@ namespace Zalsatix.Deposit.Tests
             Agreement("N1", type, "20240110");
             Agreement("N2", type, "20240220");
             Agreement("N3", type, "20240320");
+            Sql("update ZJXYB set ZJXYB_TZBL = 20 where zjxyb_nm = 'N1'");
             TopListBottomCard bill = OpenBill(type);
             Select(bill, 1);
             Terminate(bill);

@@ -54,17 +54,52 @@ namespace Zalsatix.GS.Public.Biz.Control
     public delegate void HelpResultInfoHandler(object sender, HelpResultInfoArgs e);
 
     /// <summary>Binds a control's property to a column both ways: an edit goes into the current row at once,
-    /// and a value written into the current row from code shows in the control.</summary>
+    /// and a value written into the current row from code shows in the control. What is typed stays as
+    /// typed; an empty box stores NULL in a number column, and NULL shows as the null value.</summary>
     internal static class TwoWayBinding
     {
         public static void Bind(System.Windows.Forms.Control control, string property, DataTable table, string column, object nullValue)
         {
             control.DataBindings.Clear();
-            Binding binding = control.DataBindings.Add(property, table, column, false, DataSourceUpdateMode.OnPropertyChanged, nullValue);
+            Binding binding = new Binding(property, table, column, false, DataSourceUpdateMode.Never, nullValue);
+            binding.Format += delegate(object sender, ConvertEventArgs e)
+            {
+                if (e.Value == null || e.Value is DBNull) e.Value = nullValue;
+            };
+            control.DataBindings.Add(binding);
+            PropertyDescriptor shown = TypeDescriptor.GetProperties(control)[property];
+            Type type = table.Columns[column].DataType;
+            bool writing = false;
+            EventHandler write = null;
+            write = delegate
+            {
+                if (control.DataBindings[property] != binding) { shown.RemoveValueChanged(control, write); return; }
+                var current = binding.BindingManagerBase.Count > 0 ? binding.BindingManagerBase.Current as DataRowView : null;
+                if (current == null) return;
+                object value = shown.GetValue(control);
+                string text = Convert.ToString(value);
+                if (text.Length == 0 && current[column] is DBNull) return;
+                if (type != typeof(string))
+                {
+                    if (text.Trim().Length == 0) value = DBNull.Value;
+                    else
+                    {
+                        try { value = Convert.ChangeType(text, type); }
+                        catch (FormatException) { return; }
+                        catch (OverflowException) { return; }
+                    }
+                }
+                if (Equals(current[column], value)) return;
+                writing = true;
+                try { current[column] = value; }
+                finally { writing = false; }
+            };
+            shown.AddValueChanged(control, write);
             DataColumnChangeEventHandler refresh = null;
             refresh = delegate(object sender, DataColumnChangeEventArgs e)
             {
-                if (binding.Control == null || control.IsDisposed) { table.ColumnChanged -= refresh; return; }
+                if (control.DataBindings[property] != binding || control.IsDisposed) { table.ColumnChanged -= refresh; return; }
+                if (writing) return;
                 var current = binding.BindingManagerBase.Count > 0 ? binding.BindingManagerBase.Current as DataRowView : null;
                 if (current != null && current.Row == e.Row && string.Equals(e.Column.ColumnName, column, StringComparison.OrdinalIgnoreCase))
                     binding.ReadValue();
