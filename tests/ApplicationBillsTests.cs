@@ -137,12 +137,24 @@ namespace Zalsatix.Deposit.Tests
             Assert.Equal("F", NumberState(1));
             bill.Close();
         }
-        /// <summary>Adds a linked account row and picks the account through the grid column's help.</summary>
+        /// <summary>Clicks a cell of a grid with the mouse.</summary>
+        private static void ClickCell(DataGrid grid, int row, int column)
+        {
+            System.Drawing.Rectangle cell = grid.GetCellBounds(row, column);
+            var at = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + cell.Height / 2, 0);
+            grid.Focus();
+            foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(System.Windows.Forms.Control).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(grid, new object[] { at });
+            Pump();
+        }
+
+        /// <summary>Adds a linked account row, clicks it and picks the account through the grid column's help.</summary>
         private void Link(Form bill, string code)
         {
             Click(bill, "btnLRAdd");
             var grid = Find<DataGridEx>(bill, "grid2");
-            grid.CurrentCell = new DataGridCell(grid.RowsCount - 1, 0);
+            ClickCell(grid, grid.RowsCount - 1, 0);
             HelpPicks.Enqueue(code);
             grid.ShowHelp();
             Pump();
@@ -252,7 +264,7 @@ namespace Zalsatix.Deposit.Tests
             Accounts();
             Insert("N1", "X1", "06", "01", "0101");
             Insert("N2", "X2", "06", "05", "0101");
-            Sql("insert into ZJXYZH (ZJXYZH_XYNM, ZJXYZH_ZHNM) values ('N1', 'A1'), ('N1', 'A2'), ('N2', 'A1')");
+            Sql("insert into ZJXYZH (ZJXYZH_XYNM, ZJXYZH_ZHNM) values ('N1', 'A1'), ('N1', 'A2'), ('N2', 'A2'), ('N2', 'A3')");
             var bill = OpenBill<Zalsatix.Deposit.Control.ZJXEXYSQBill>("06");
             var grid = Find<DataGridEx>(bill, "grid2");
             System.Func<string[]> linked = () => ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => (string)r["zjzh_zhbh"]).ToArray();
@@ -261,15 +273,16 @@ namespace Zalsatix.Deposit.Tests
             Find<DataGridEx>(bill, "grid1").CurrentRowIndex = 1;
             Pump();
             Assert.Equal("X2", Text(bill, "txtXYBH"));
-            Assert.Equal(new[] { "1001" }, linked());
+            Assert.Equal(new[] { "1002", "1003" }, linked());
 
             Click(bill, "btnXG");
+            ClickCell(grid, 1, 0);
             Click(bill, "btnLRDel");
-            Assert.Empty(linked());
-            Link(bill, "1003");
+            Assert.Equal(new[] { "1002" }, linked());
+            Link(bill, "1001");
             Click(bill, "btn_Save");
             Assert.Equal("保存成功！", Messages.Last());
-            Assert.Equal(new[] { "N1 A1", "N1 A2", "N2 A3" }, Rows("select ZJXYZH_XYNM || ' ' || ZJXYZH_ZHNM from ZJXYZH order by 1")
+            Assert.Equal(new[] { "N1 A1", "N1 A2", "N2 A1", "N2 A2" }, Rows("select ZJXYZH_XYNM || ' ' || ZJXYZH_ZHNM from ZJXYZH order by 1")
                 .Rows.Cast<DataRow>().Select(r => (string)r[0]).ToArray());
             bill.Close();
         }

@@ -61,10 +61,12 @@ namespace Zalsatix.Deposit.Tests
             return (T)parent.Controls.Find(name, true).Single();
         }
 
-        /// <summary>Clicks the named button of the form and lets the form finish.</summary>
+        /// <summary>Clicks the named button of the form, which takes the focus as under the mouse, and lets the form finish.</summary>
         protected static void Click(Form bill, string name)
         {
-            Find<Button>(bill, name).PerformClick();
+            Button button = Find<Button>(bill, name);
+            button.Focus();
+            button.PerformClick();
             Pump();
         }
 

@@ -76,10 +76,10 @@ namespace Zalsatix.Deposit.Tests
             bill.Close();
         }
     
-        private void Agreement(string nm, string number, string unit, string centre, string type, string status)
+        private void Agreement(string nm, string number, string unit, string centre, string type, string status, double amount = 100)
         {
             Sql("insert into ZJXYB (zjxyb_nm, ZJXYB_XYBH, ZJXYB_DWBH, ZJXYB_JGBH, ZJXYB_LXBH, zjxyb_xyzt, ZJXYB_XYZH, ZJXYB_BZBH, ZJXYB_JE, ZJXYB_SQR, ZJXYB_SQRQ) " +
-                "values (@p0, @p1, @p2, @p3, @p4, @p5, 'A1', 'RMB', 100, '李四', '20260101')", nm, number, unit, centre, type, status);
+                "values (@p0, @p1, @p2, @p3, @p4, @p5, 'A1', 'RMB', @p6, '李四', '20260101')", nm, number, unit, centre, type, status, amount);
         }
 
         private static string[] Listed(ZJNBXYSQBill bill)
@@ -89,23 +89,29 @@ namespace Zalsatix.Deposit.Tests
         }
 
         [Fact]
-        public void ListsOnlyTheUnitsOwnOpenApplicationsOfTheCentreAndDeletesOne()
+        public void ListsOnlyTheUnitsOwnOpenApplicationsOfTheCentreAndTheCardFollowsDeletes()
         {
             SignIn(centreUser: true);
             Accounts();
             Agreement("1", "X01", "0101", "01", "03", "01");
-            Agreement("2", "X05", "0101", "01", "03", "05");
+            Agreement("2", "X05", "0101", "01", "03", "05", 250);
             Agreement("3", "X02", "0101", "01", "03", "02");
             Agreement("4", "Y04", "0101", "01", "04", "01");
             Agreement("5", "Z01", "0102", "01", "03", "01");
             Agreement("6", "W01", "0101", "02", "03", "01");
             ZJNBXYSQBill bill = OpenBill();
-            Assert.Equal(new[] { "X01", "X05" }, Listed(bill).OrderBy(n => n).ToArray());
+            Assert.Equal(new[] { "X01", "X05" }, Listed(bill));
 
+            Find<DataGridEx>(bill, "grid1").CurrentRowIndex = 1;
+            Pump();
+            Assert.Equal("贰佰伍拾元整", Find<TextBoxEx>(bill, "txtJeUpper").Text);
             Click(bill, "btn_Del");
             Assert.Equal("删除成功！", Messages.Last());
-            Assert.Single(Listed(bill));
+            Assert.Equal(new[] { "X01" }, Listed(bill));
             Assert.Equal(5, Rows("select * from ZJXYB").Rows.Count);
+            Assert.Equal(new[] { "X01", "壹佰元整" }, new[] { "txtXYBH", "txtJeUpper" }.Select(n => Find<TextBoxEx>(bill, n).Text).ToArray());
+            Click(bill, "btn_Del");
+            Assert.Equal(new[] { "", "" }, new[] { "txtXYBH", "txtJeUpper" }.Select(n => Find<TextBoxEx>(bill, n).Text).ToArray());
         }
 
         [Fact]

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Reflection;
 using System.Windows.Forms;
 using Zalsatix.GS.Public.Biz.Client;
 using Zalsatix.GS.Public.Focus.GuiControl;
@@ -93,8 +94,20 @@ namespace Zalsatix.GS.Public.Biz.Control
         {
             base.OnDataSourceChanged(e);
             if (watched != null) watched.ListChanged -= ListChanged;
-            watched = DataSource == null || BindingContext == null ? null : ((CurrencyManager)BindingContext[DataSource, DataMember]).List as IBindingList;
+            if (manager != null)
+            {
+                manager.PositionChanged -= PositionMoved;
+                manager.CurrentChanged -= CurrentMoved;
+            }
+            manager = DataSource == null || BindingContext == null ? null : (CurrencyManager)BindingContext[DataSource, DataMember];
+            watched = manager == null ? null : manager.List as IBindingList;
             if (watched != null) watched.ListChanged += ListChanged;
+            if (manager != null)
+            {
+                manager.PositionChanged += PositionMoved;
+                manager.CurrentChanged += CurrentMoved;
+                PositionMoved(this, EventArgs.Empty);
+            }
             // A read-only list takes no new rows; Mono would otherwise edit a new row it never shows
             // and fail on entering an empty list.
             var view = watched as DataView;
@@ -111,6 +124,25 @@ namespace Zalsatix.GS.Public.Biz.Control
                 table.RowChanging += FirstRow;
                 table.RowChanged += FirstRow;
             }
+        }
+
+        // Mono's CurrencyManager raises only CurrentChanged when the current row is deleted and another
+        // row takes its place, so neither the grid, nor the bound boxes, nor the list-card form would
+        // follow: the grid raises PositionChanged for it.
+        private CurrencyManager manager;
+        private DataRow shownRow;
+
+        private void PositionMoved(object sender, EventArgs e)
+        {
+            var current = manager.Position >= 0 && manager.Position < manager.Count ? manager.Current as DataRowView : null;
+            shownRow = current == null ? null : current.Row;
+        }
+
+        private void CurrentMoved(object sender, EventArgs e)
+        {
+            if (shownRow == null || manager.Count == 0 || (shownRow.RowState != DataRowState.Deleted && shownRow.RowState != DataRowState.Detached)) return;
+            shownRow = null;
+            typeof(CurrencyManager).GetMethod("OnPositionChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(manager, new object[] { EventArgs.Empty });
         }
 
         // Mono's DataGrid fails on the first row added to an empty list (it moves to the row before it

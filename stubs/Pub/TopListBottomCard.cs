@@ -1,6 +1,6 @@
 // Stand-in for the client platform (ZJGL_ZJ.Pub.Control): the list-above, card-below bill form.
 // On load it raises DictLoad, then GetData (the form hands back its DataSet), binds the grid, adds
-// row 0 when the list is empty and AutoAddWhileNoRecords is set, raises CardBind and (with a row) RowSelectChanged,
+// row 0 when the list is empty and AutoAddWhileNoRecords is set, raises CardBind and RowSelectChanged (with no row it empties the card),
 // and only then the form's own Load handlers. Add, Delete, Save, Cancel and Back sit in pnlButton.
 using System;
 using System.ComponentModel;
@@ -113,7 +113,19 @@ namespace Zalsatix.ZJGL_ZJ.Pub.Control
         private void OnPositionChanged(object sender, EventArgs e)
         {
             // raised only for a row: the forms read the current row without checking for one
-            if (RowSelectChanged != null && CurrentRow != null) RowSelectChanged(this, new GridEventArgs { Row = CurrentRow });
+            if (CurrentRow == null) ClearCard(panelEx1);
+            else if (RowSelectChanged != null) RowSelectChanged(this, new GridEventArgs { Row = CurrentRow });
+        }
+
+        /// <summary>With no row in the list the card shows none: its boxes are emptied (Mono's bindings
+        /// leave a box showing the last row it had).</summary>
+        private static void ClearCard(System.Windows.Forms.Control card)
+        {
+            foreach (System.Windows.Forms.Control control in card.Controls)
+            {
+                if (control is TextBoxBase) control.Text = "";
+                else if (!(control is DataGrid)) ClearCard(control);
+            }
         }
 
         private void Add(object sender, EventArgs e)
