@@ -70,11 +70,12 @@ namespace Zalsatix.GS.Public.Biz.Control
             PropertyDescriptor shown = TypeDescriptor.GetProperties(control)[property];
             Type type = table.Columns[column].DataType;
             bool writing = false;
+            Func<DataRowView> currentRow = () => binding.BindingManagerBase.Count > 0 ? binding.BindingManagerBase.Current as DataRowView : null;
             EventHandler write = null;
             write = delegate
             {
                 if (control.DataBindings[property] != binding) { shown.RemoveValueChanged(control, write); return; }
-                var current = binding.BindingManagerBase.Count > 0 ? binding.BindingManagerBase.Current as DataRowView : null;
+                DataRowView current = currentRow();
                 if (current == null) return;
                 object value = shown.GetValue(control);
                 string text = Convert.ToString(value);
@@ -100,7 +101,7 @@ namespace Zalsatix.GS.Public.Biz.Control
             {
                 if (control.DataBindings[property] != binding || control.IsDisposed) { table.ColumnChanged -= refresh; return; }
                 if (writing) return;
-                var current = binding.BindingManagerBase.Count > 0 ? binding.BindingManagerBase.Current as DataRowView : null;
+                DataRowView current = currentRow();
                 if (current != null && current.Row == e.Row && string.Equals(e.Column.ColumnName, column, StringComparison.OrdinalIgnoreCase))
                     binding.ReadValue();
             };

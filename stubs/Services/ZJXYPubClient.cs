@@ -125,13 +125,16 @@ namespace Zalsatix.ZJGL_ZJ.XY.Control.WSClient
                 }
                 string order = mode == "2" ? " ORDER BY " + EndDateExpr + ", x.ZJXYB_XYBH" : " ORDER BY x.ZJXYB_XYBH, x.zjxyb_nm";
                 DataTable table = Agreements(where, order);
-                foreach (DataRow row in table.Rows)
-                    if (passedOn && Text(row["zjxyb_xyzt"]) == StatusSubmitted)
-                    {
-                        row["zjxyb_xyzt"] = StatusPending;
-                        row["zjxyb_cdzt"] = "待审核";
-                    }
-                table.AcceptChanges();
+                if (passedOn)
+                {
+                    foreach (DataRow row in table.Rows)
+                        if (Text(row["zjxyb_xyzt"]) == StatusSubmitted)
+                        {
+                            row["zjxyb_xyzt"] = StatusPending;
+                            row["zjxyb_cdzt"] = "待审核";
+                        }
+                    table.AcceptChanges();
+                }
                 if (mode == "2")
                 {
                     // the expiry list binds these names in lower case
