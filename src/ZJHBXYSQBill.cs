@@ -1459,6 +1459,7 @@ namespace Zalsatix.Deposit.Control
                 this.cczhBZBH = PubFunctionClient.Current.ExecSQL(strcczhbzbh).Tables[0].Rows[0]["zjzh_bzbh"].ToString();
                 this.txtBZ.Text = PubFunctionClient.Current.ExecSQL(strcczhbzbh).Tables[0].Rows[0]["lswbzd_bzmc"].ToString();
                 ds.Tables[0].Rows[dataMgr.Position]["lswbzd_bzmc"] = this.txtBZ.Text;
+                ds.Tables[0].Rows[dataMgr.Position]["ZJXYB_BZBH"] = this.cczhBZBH;
             }
         }
                
@@ -1555,15 +1556,15 @@ namespace Zalsatix.Deposit.Control
                 e.Cancel = true;
                 return;
             }
-            // This compares the exact text "0". A formatted value such as "0.00" does not match.
-            if (txtJE.Text == "0")
+            // The numeric value is compared, so a formatted value such as "0.00" also matches.
+            if (checkJe() && System.Convert.ToDouble(txtJE.Text.Replace(",", "")) == 0)
             {
                 MessageBox.Show("请输入上划限额！");
                 txtJE.Focus();
                 e.Cancel = true;
                 return;
             }
-            if (txtXBJE.Text == "0")
+            if (checkXbJe() && System.Convert.ToDouble(txtXBJE.Text.Replace(",", "")) == 0)
             {
                 MessageBox.Show("请输入下拨限额！");
                 txtXBJE.Focus();
