@@ -1052,7 +1052,7 @@ namespace Zalsatix.Deposit.Control
 				// then scaled to cents for NumToUpper. For example, "1,234.5" becomes 1234.5, then
 				// "1234.5", then 123450.
 				double vd=System.Convert.ToDouble(this.txtJE.Text.ToString().Replace(",",""));
-				string vs=vd.ToString("#.##");
+				string vs=vd.ToString("0.##");
 				string vsje = System.Convert.ToString(System.Convert.ToDouble(vs)*100);
 				this.txtJeUpper.Text = ZJPubFunction.NumToUpper(vsje);
 			}
@@ -1140,6 +1140,7 @@ namespace Zalsatix.Deposit.Control
 				this.cczhBZBH = PubFunctionClient.Current.ExecSQL(sql).Tables[0].Rows[0]["zjzh_bzbh"].ToString();
 				this.txtBZ.Text = PubFunctionClient.Current.ExecSQL(sql).Tables[0].Rows[0]["lswbzd_bzmc"].ToString();
 				this.ds.Tables[0].Rows[this.dataMgr.Position]["lswbzd_bzmc"]=this.txtBZ.Text;
+				this.ds.Tables[0].Rows[this.dataMgr.Position]["ZJXYB_BZBH"]=this.cczhBZBH;
 			}
 		}
 		private void ZJNBTZBill_RowSelectChanged(object sender, Zalsatix.GS.Public.Biz.Control.GridEventArgs e)
@@ -1190,7 +1191,7 @@ namespace Zalsatix.Deposit.Control
 				e.Cancel = true;
 				return;
 			}
-			if(this.txtJE.Text=="0")
+			if(checkJe()&&Convert.ToDouble(this.txtJE.Text.Replace(",",""))==0)
 			{
 				MessageBox.Show("请输入金额！");
 				this.txtJE.Focus();
