@@ -1775,7 +1775,14 @@ namespace Zalsatix.Deposit.Control
                 e.Cancel = true;
                 return;
             }
-            float fNLV = float.Parse(e.Row["zjxybNLV"].ToString().Trim());
+            float fNLV;
+            if (!float.TryParse(e.Row["zjxybNLV"].ToString().Trim(), out fNLV))
+            {
+                MessageBox.Show("协议利率必须为数字！");
+                txtNLV.Focus();
+                e.Cancel = true;
+                return;
+            }
             fNLV = fNLV / 100;
             e.Row["ZJXYB_LL"] = System.Convert.ToString(fNLV);
         }
