@@ -1171,7 +1171,7 @@ namespace Zalsatix.Deposit.Control
             double temp = Convert.ToDouble(txtJE.Text.ToString().Replace(",", ""));
             // Rounds to at most two decimals before scaling to cents. For example, 1234.5 becomes
             // "1234.5", then 123450, and that string of cents goes to NumToUpper.
-            string sTemp = temp.ToString("#.##");
+            string sTemp = temp.ToString("0.##");
 
             //step2 数据转化为字符类型，数据表结构限制得
             string jeCoded = Convert.ToString(Convert.ToDouble(sTemp) * 100);//数字类型变换，小数点消失
@@ -1492,7 +1492,7 @@ namespace Zalsatix.Deposit.Control
             {
                 return;
             }
-            if (txtJE.Text == "0")
+            if (txtJE.Text.Trim() == "0" || txtJE.Text.Trim() == "0.00")
             {
                 MessageBox.Show("请输入金额！");
                 return;
