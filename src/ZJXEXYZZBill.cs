@@ -1250,6 +1250,7 @@ namespace Zalsatix.Deposit.Control
 			txtDW.BindData("Text", e.Table, "LSBZDW_DWMC");
 			txtQDRQ.BindData("Text", e.Table, "ZJXYB_QDRQ");
 			txtCRRQ.BindData("Text", e.Table, "ZJXYB_QSRQ");
+			txtDQRQ.BindData("Text", e.Table, "ZJXYB_JZRQ");
 			txtJE.BindData("Text", e.Table, "FormatedJE");
 			txtZY.BindData("Text", e.Table, "ZJXYB_BZ");
 			txtSQR.BindData("Text", e.Table, "ZJXYB_SQR");
