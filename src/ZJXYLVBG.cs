@@ -1048,7 +1048,7 @@ namespace Zalsatix.Deposit.Control
 
                  this.GetBill();
 
-                 // pds is never null here, because GetBill always creates a new DataSet first.
+                 // pds is null here when the list query in GetBill failed.
                  if (pds == null) return;
 
                  this.BindGrid();
@@ -1114,6 +1114,7 @@ namespace Zalsatix.Deposit.Control
             else if (res == "-1")
             {
                 MessageBox.Show("获取存款协议列表出错！" + err);
+                pds = null;
 
                 return;
             }
@@ -1264,6 +1265,7 @@ namespace Zalsatix.Deposit.Control
             // The list is queried again with the current filters so the grid shows the changed
             // rates. This also rebuilds the Check column as all false.
             this.GetBill();
+            if (pds == null) return;
             this.BindGrid();
         }
 
