@@ -1373,12 +1373,16 @@ namespace Zalsatix.Deposit.Control
 		private void GetBillLR(string xynm)
 		{
 			ZJXYPubClient.GetSrv().ZJZHBCX(xynm,ref LRDs);
+			if (LRDs == null)
+			{
+				return;
+			}
 			// The side table is renamed so that dataGridExTableStyle2, mapped to "ZJXYZH", applies
 			// to it.
 			LRDs.Tables[0].TableName = "ZJXYZH";
 			this.dataGridExTableStyle2.MappingName = "ZJXYZH";
 			this.grid2.DataSource = this.LRDs.Tables["ZJXYZH"];
-            // This null check comes after LRDs has already been used.
+            // LRDs was checked for null before it was first used.
             if (LRDs != null) { type = this.BindingContext[LRDs.Tables[0]]; }
 		}
 		private void ZJNBDQBill_CardBind(object sender, Zalsatix.GS.Public.Biz.Control.GridCardEventArgs e)
