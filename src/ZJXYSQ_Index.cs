@@ -313,6 +313,8 @@ namespace Zalsatix.Deposit.Control
             }
             else
             {
+                this.txtDW.CodeValue = psDWBH;
+                this.txtDW.NameValue = psDWMC;
                 this.txtDW.Text = psDWBH;
                 this.txtDWMC.Text = psDWMC;
                 txtDW.ReadOnly = true;
