@@ -1138,7 +1138,7 @@ namespace Zalsatix.Deposit.Control
 				// scaled to cents before conversion. For example, "1,234.5" becomes 1234.5, then
 				// "1234.5", then 123450, which is then converted to the written-out form.
 				double je=Convert.ToDouble(this.txtJE.Text.ToString().Replace(",",""));
-				string tje=je.ToString("#.##");
+				string tje=je.ToString("0.##");
 				string xs = Convert.ToString(Convert.ToDouble(tje)*100);
 				this.txtJeUpper.Text=Zalsatix.ZJGL_ZJ.Pub.Control.ZJPubFunction.NumToUpper(xs);
 			}
@@ -1247,6 +1247,7 @@ namespace Zalsatix.Deposit.Control
 				// before saving.
 				ds.Tables[0].Rows[dataMgr.Position]["lswbzd_bzmc"] = txtBZ.Text;
 				ds.Tables[0].Rows[dataMgr.Position]["FULLNAME"] = txtBank.Text;
+				ds.Tables[0].Rows[dataMgr.Position]["ZJXYB_BZBH"] = cczhBZBH;
 			}
 		}
 
@@ -1299,8 +1300,8 @@ namespace Zalsatix.Deposit.Control
 				e.Cancel=true;
 				return;
 			}
-			// Only the exact text "0" is rejected here. "0.00" passes.
-			if(this.txtJE.Text=="0")
+			// Any amount whose value is zero, such as "0" or "0.00", is rejected here.
+			if(checkJe() && System.Convert.ToDouble(this.txtJE.Text.Replace(",",""))==0)
 			{
 				MessageBox.Show("请输入金额！");
 				txtJE.Focus();
