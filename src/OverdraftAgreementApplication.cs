@@ -1270,6 +1270,7 @@ namespace Zalsatix.Deposit.Control
                 cczhBZBH = Zalsatix.GS.Public.Biz.Client.PubFunctionClient.Current.ExecSQL(sql).Tables[0].Rows[0]["zjzh_bzbh"].ToString();
                 this.txtBZ.Text = Zalsatix.GS.Public.Biz.Client.PubFunctionClient.Current.ExecSQL(sql).Tables[0].Rows[0]["lswbzd_bzmc"].ToString();
                 this.ds.Tables[0].Rows[this.dataMgr.Position]["lswbzd_bzmc"] = this.txtBZ.Text;
+                this.ds.Tables[0].Rows[this.dataMgr.Position]["ZJXYB_BZBH"] = cczhBZBH;
             }
 
         }
