@@ -1212,6 +1212,7 @@ namespace Zalsatix.Deposit.Control{
                 this.txtCCZH.BindData("Text", e.Table, "XYZHMC");
                 this.txtQDRQ.BindData("Text", e.Table, "ZJXYB_QDRQ");
                 this.txtCRRQ.BindData("Text", e.Table, "ZJXYB_QSRQ");
+                this.txtDQRQ.BindData("Text", e.Table, "ZJXYB_JZRQ");
                 this.txtJE.BindData("Text", e.Table, "Formated_SHJE");
                 this.txtZY.BindData("Text", e.Table, "ZJXYB_BZ");
                 this.txtSQR.BindData("Text", e.Table, "ZJXYB_SQR");
