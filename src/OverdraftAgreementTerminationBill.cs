@@ -1441,6 +1441,7 @@ namespace Zalsatix.Deposit.Control
             this.txtCCZH.BindData("Text", e.Table, "XYZHMC");
             this.txtQDRQ.BindData("Text", e.Table, "ZJXYB_QDRQ");
             this.txtCRRQ.BindData("Text", e.Table, "ZJXYB_QSRQ");
+            this.txtDQRQ.BindData("Text", e.Table, "ZJXYB_JZRQ");
             txtNLV.BindData("Text", e.Table, "zjxybNLV");
             txtBZ.BindData("Text", e.Table, "LSWBZD_BZMC");
             this.txtTZBL.BindData("Text", e.Table, "ZJXYB_TZBL");
