@@ -1940,7 +1940,14 @@ namespace Zalsatix.Deposit.Control
                 }
             }
 
-            float myLL = float.Parse(e.Row["zjxybNLV"].ToString().Trim());
+            float myLL;
+            if (!float.TryParse(e.Row["zjxybNLV"].ToString().Trim(), out myLL))
+            {
+                MessageBox.Show("固定利率必须为数字！");
+                txtNLV.Focus();
+                e.Cancel = true;
+                return;
+            }
             myLL = myLL / 100;
             e.Row["ZJXYB_LL"] = myLL.ToString();//协议利率
 
