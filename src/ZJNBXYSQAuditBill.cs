@@ -1951,10 +1951,16 @@ namespace Zalsatix.Deposit.Control
 				}
 			}
             
-			// The percentage is parsed again here even for floating-rate rows. The rate field is
-			// checked only when ZJXYB_XM01 is "0", so an empty or non-numeric zjxybNLV makes
-			// float.Parse throw. A typed 3.5 is stored in ZJXYB_LL as 0.035.
-			float lv=float.Parse(e.Row["zjxybNLV"].ToString().Trim());
+			// The percentage is parsed again here even for floating-rate rows. An empty or
+			// non-numeric zjxybNLV is refused. A typed 3.5 is stored in ZJXYB_LL as 0.035.
+			float lv;
+			if(!float.TryParse(e.Row["zjxybNLV"].ToString().Trim(),out lv))
+			{
+				MessageBox.Show("固定利率必须为数字！");
+				this.txtNLV.Focus();
+				e.Cancel=true;
+				return;
+			}
 			lv=lv/100;
 			e.Row["ZJXYB_LL"]=lv.ToString();
 			
