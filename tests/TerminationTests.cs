@@ -84,6 +84,13 @@ namespace Zalsatix.Deposit.Tests
             return new[] { row[0].ToString(), row[1].ToString() };
         }
 
+        /// <summary>保存 (Alt+S) on the first listed agreement leaves its end date as it was.</summary>
+        private static void AssertSaveKeepsEndDate(TopListBottomCard bill)
+        {
+            Click(bill, "btn_Save");
+            Assert.Equal(new[] { "04", "20301231" }, Status("N1"));
+        }
+
         /// <summary>终止 on the first listed agreement: ended in the database, and the list reloaded without it.</summary>
         private void AssertTerminatesFirst(TopListBottomCard bill, params string[] rest)
         {
@@ -138,6 +145,7 @@ namespace Zalsatix.Deposit.Tests
             Agreement("N2", "05", "20240320");
             TopListBottomCard bill = OpenBill("05");
             Assert.Equal("透支协议终止", bill.Text);
+            AssertSaveKeepsEndDate(bill);
             AssertTerminatesFirst(bill, "N2");
             Assert.Equal("1", Find<ComboBox>(bill, "comBoxTZFS").SelectedValue);
         }
@@ -155,6 +163,7 @@ namespace Zalsatix.Deposit.Tests
                 .Select(r => r["zjzh_zhbh"] + " " + r["ZJZH_MC"]).ToArray();
             Assert.Equal("账户限额协议终止", bill.Text);
             Assert.Equal(new[] { "1001 结算户一", "1002 结算户二" }, linked());
+            AssertSaveKeepsEndDate(bill);
             AssertTerminatesFirst(bill, "N2", "N3");
             Assert.Equal(new[] { "1003 结算户三" }, linked());
             Select(bill, 1);
@@ -172,6 +181,7 @@ namespace Zalsatix.Deposit.Tests
             Assert.Equal("账户划拨协议终止", bill.Text);
             Assert.Equal("壹仟贰佰叁拾肆元伍角整", Box(bill, "txtJeUpper"));
             Assert.Equal("陆佰壹拾柒元贰角伍分", Box(bill, "txtXBJeUpper"));
+            AssertSaveKeepsEndDate(bill);
             AssertTerminatesFirst(bill, "N2", "N3");
             Assert.Equal("叁佰元整", Box(bill, "txtJeUpper"));
             Select(bill, 1);
