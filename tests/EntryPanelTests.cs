@@ -29,6 +29,14 @@ namespace Zalsatix.Deposit.Tests
             var types = Find<ComboBox>(window, "cbxCKLX");
             Assert.Equal(5, types.Items.Count);
             Assert.Equal("03", types.SelectedValue);
+
+            unit.Focus();
+            types.Focus();
+            Pump();
+            Assert.Equal("0101", unit.Text);
+            Find<Button>(window, "btnOk").PerformClick();
+            Pump();
+            Assert.Single(Application.OpenForms.OfType<ZJNBXYSQBill>());
         }
 
         [Fact]

@@ -253,11 +253,11 @@ namespace Zalsatix.GS.Public.Biz.Control
             base.OnDoubleClick(e);
         }
 
-        /// <summary>Leaving a box the user can type in raises AfterLoseFocus; a read-only box keeps its text.</summary>
+        /// <summary>Leaving the box, read-only or not, raises AfterLoseFocus.</summary>
         protected override void OnLeave(EventArgs e)
         {
             base.OnLeave(e);
-            if (!ReadOnly && AfterLoseFocus != null) AfterLoseFocus(this, e);
+            if (AfterLoseFocus != null) AfterLoseFocus(this, e);
         }
     }
 
