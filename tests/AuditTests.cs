@@ -127,6 +127,9 @@ namespace Zalsatix.Deposit.Tests
             Assert.False(Find<TextBoxEx>(bill, "txtZY").ReadOnly);
             Find<TextBoxEx>(bill, "txtZY").Text = "续签";
             Find<TextBoxEx>(bill, "txtDQRQ").Text = "2025.06.30";
+            Find<TextBoxEx>(bill, "txtNLV").Text = "2..5";
+            Click(bill, "保存(&S)");
+            Assert.Equal("固定利率必须为数字！", Messages.Last());
             Find<TextBoxEx>(bill, "txtNLV").Text = "2.5";
             Click(bill, "保存(&S)");
             Assert.Equal("保存成功！", Messages.Last());
@@ -178,6 +181,12 @@ namespace Zalsatix.Deposit.Tests
             Click(bill, "审核(&A)");
             Assert.Equal("04", Stored("in1")[0]);
             Assert.Equal("已审核", grid[0, 1]);
+
+            Select(bill, 1);
+            Click(bill, "修改(&M)");
+            Find<TextBoxEx>(bill, "txtNLV").Text = "2..5";
+            Click(bill, "保存(&S)");
+            Assert.Equal("协议利率必须为数字！", Messages.Last());
         }
 
         [Fact]
