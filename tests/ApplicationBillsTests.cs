@@ -87,6 +87,10 @@ namespace Zalsatix.Deposit.Tests
             Assert.Equal(new[] { "6001" }, HelpLists.Last());
             Assert.Equal("中国银行北京分行", Text(bill, "txtBank"));
             Assert.Equal("人民币", Text(bill, "txtBZ"));
+            Type(bill, "txtJE", "0.001");
+            Assert.Equal("零元整", Text(bill, "txtJeUpper"));
+            Click(bill, "btn_Save");
+            Assert.Equal("请输入金额！", Messages.Last());
             Type(bill, "txtJE", "2000000");
             Assert.Equal("贰佰万元整", Text(bill, "txtJeUpper"));
             Click(bill, "btn_Save");
@@ -97,10 +101,14 @@ namespace Zalsatix.Deposit.Tests
             Assert.Equal("U", NumberState(1));
 
             Assert.Equal("0101010001", Text(bill, "txtXYBH"));
+            Sql("insert into ZJZH (ZJZH_ZHNM, ZJZH_ZHBH, ZJZH_MC, zjzh_bzbh, zjzh_bankID, ZJZH_NWBZ, zjzh_state, ZJZH_DWBH, ZJZH_JGBH, ZJZH_LXBH) values " +
+                "('K2', '6002', '一分中行美元户', 'USD', 'B1', '1', '3', '0101', '01', '30')");
             Click(bill, "btnXG");
+            Pick(bill, "txtCCZH", "6002");
             Type(bill, "txtJE", "300");
             Click(bill, "btn_Save");
             Assert.Equal(300.0, Rows("select ZJXYB_JE from ZJXYB where zjxyb_nm = @p0", saved["zjxyb_nm"]).Rows[0][0]);
+            Assert.Equal("USD", Rows("select ZJXYB_BZBH from ZJXYB where zjxyb_nm = @p0", saved["zjxyb_nm"]).Rows[0][0]);
 
             Click(bill, "buttonEx1");
             Assert.Equal("提交审批流成功！", Messages.Last());
