@@ -50,6 +50,12 @@ namespace Zalsatix.Deposit.Tests
             Assert.Equal("人民币", Find<TextBoxEx>(bill, "txtBZ").Text);
 
             TextBoxEx amount = Find<TextBoxEx>(bill, "txtJE");
+            amount.Text = "0";
+            amount.Focus();
+            Find<TextBoxEx>(bill, "txtZY").Focus();
+            Pump();
+            Click(bill, "btn_Save");
+            Assert.Equal("请输入金额！", Messages.Last());
             amount.Text = "12345.6";
             amount.Focus();
             Find<TextBoxEx>(bill, "txtZY").Focus();
