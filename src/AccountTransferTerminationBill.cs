@@ -1245,16 +1245,15 @@ namespace Zalsatix.Deposit.Control{
             }
             else
             {
-                decimal num = Convert.ToDecimal(this.txtJE.Text.ToString());
-                if (num == 0M)
+                decimal je = Convert.ToDecimal(this.txtJE.Text.ToString());
+                if (je == 0)
                 {
                     this.txtJeUpper.Text = "零元整";
                 }
                 else
                 {
-                    double num2 = Convert.ToDouble(num.ToString("#.##")) * 100.0;
-                    string numString = Convert.ToString(num2);
-                    this.txtJeUpper.Text = ZJPubFunction.NumToUpper(numString);
+                    double cents = Convert.ToDouble(je.ToString("#.##")) * 100;
+                    this.txtJeUpper.Text = ZJPubFunction.NumToUpper(Convert.ToString(cents));
                 }
             }
         }
@@ -1271,16 +1270,15 @@ namespace Zalsatix.Deposit.Control{
             }
             else
             {
-                decimal num = Convert.ToDecimal(this.txtXBJE.Text.ToString());
-                if (num == 0M)
+                decimal je = Convert.ToDecimal(this.txtXBJE.Text.ToString());
+                if (je == 0)
                 {
                     this.txtXBJeUpper.Text = "零元整";
                 }
                 else
                 {
-                    double num2 = Convert.ToDouble(num.ToString("#.##")) * 100.0;
-                    string numString = Convert.ToString(num2);
-                    this.txtXBJeUpper.Text = ZJPubFunction.NumToUpper(numString);
+                    double cents = Convert.ToDouble(je.ToString("#.##")) * 100;
+                    this.txtXBJeUpper.Text = ZJPubFunction.NumToUpper(Convert.ToString(cents));
                 }
             }
         }
@@ -1543,8 +1541,8 @@ namespace Zalsatix.Deposit.Control{
         {
             if (!(this.txtQDRQ.Text.Length == 0))
             {
-                int flag = ZJPubFunction_DateTime.CompareDate(this.txtCRRQ.Text, this.txtQDRQ.Text);
-                if (flag < 0)
+                int cj = ZJPubFunction_DateTime.CompareDate(this.txtCRRQ.Text, this.txtQDRQ.Text);
+                if (cj < 0)
                 {
                     MessageBox.Show("存入日期不能小于签订日期！请检查！");
                     this.txtCRRQ.Focus();
@@ -1564,8 +1562,8 @@ namespace Zalsatix.Deposit.Control{
         {
             if (!(this.txtCRRQ.Text.Length == 0))
             {
-                int flag = ZJPubFunction_DateTime.CompareDate(this.txtCRRQ.Text, this.txtQDRQ.Text);
-                if (flag < 0)
+                int cj = ZJPubFunction_DateTime.CompareDate(this.txtCRRQ.Text, this.txtQDRQ.Text);
+                if (cj < 0)
                 {
                     MessageBox.Show("签订日期不能大于存入日期！请检查！");
                     this.txtQDRQ.Focus();
