@@ -1066,10 +1066,10 @@ namespace Zalsatix.Deposit.Control
             string err = "";
             string res = "";
             pds = new DataSet();
-            string s1 = string.Empty;
-            string s2 = string.Empty;
-            string s3 = string.Empty;
-            string s4 = string.Empty;
+            string dwbh = string.Empty;
+            string bzbh = string.Empty;
+            string qsrqCond = string.Empty;
+            string jzrqCond = string.Empty;
             // "03" is sent by default. "04" is sent when rbXYLX's RadioValue is "0". btnLC_Click
             // compares ZJXYB_LXBH against the same two codes to pick the review form.
             string type = "03";
@@ -1082,12 +1082,12 @@ namespace Zalsatix.Deposit.Control
 
                 // The filter takes the code behind the help box, not the displayed text. The text
                 // only decides whether the filter applies.
-                s1 = txtDW.CodeValue.ToString();
+                dwbh = txtDW.CodeValue.ToString();
             }
             if (this.chkBZ.Checked == true && this.txtBZ.Text.Length > 0)
             {
 
-                s2 = txtBZ.CodeValue.ToString();
+                bzbh = txtBZ.CodeValue.ToString();
             }
 
            
@@ -1096,15 +1096,15 @@ namespace Zalsatix.Deposit.Control
 
                 // The selected operator is prefixed to the quoted date, e.g. >='2024.01.31'.
                 // Quotes in the text are doubled so the value stays one string literal.
-                s3 = this.drpFH.SelectedValue.ToString() + "'" + this.txtqsRq.Text.Replace("'", "''") + "'";
+                qsrqCond = this.drpFH.SelectedValue.ToString() + "'" + this.txtqsRq.Text.Replace("'", "''") + "'";
             }
             if (this.chkZZRQ.Checked == true && this.txtjzrq.Text.Length > 0)
             {
 
-                s4 = this.drpFH1.SelectedValue.ToString() + "'" + this.txtjzrq.Text.Replace("'", "''") + "'";
+                jzrqCond = this.drpFH1.SelectedValue.ToString() + "'" + this.txtjzrq.Text.Replace("'", "''") + "'";
             }
 
-            res = Zalsatix.ZJGL_ZJ.XY.Control.WSClient.ZJXYPubClient.GetSrv().ZJXYLVBGQuery(type, psCurZJJGBH, s1, s2, s3, s4, ref pds, ref err);
+            res = Zalsatix.ZJGL_ZJ.XY.Control.WSClient.ZJXYPubClient.GetSrv().ZJXYLVBGQuery(type, psCurZJJGBH, dwbh, bzbh, qsrqCond, jzrqCond, ref pds, ref err);
             if (res == "1")
             {
                 // On "1" the table is renamed here and then renamed again to ZJXYLVBG below.
