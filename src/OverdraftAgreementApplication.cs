@@ -1261,8 +1261,8 @@ namespace Zalsatix.Deposit.Control
         {
             // The account internal code is read from the grid's current row, not the text box.
             // Help must have written the chosen account into ZJXYB_XYZH before this runs.
-            string bzbh = this.ds.Tables[0].Rows[this.dataMgr.Position]["zjxyb_xyzh"].ToString();
-            string sql = "select zjzh_bzbh,lswbzd_bzmc from zjzh,lswbzd where zjzh_zhnm='" + SqlText(bzbh) + "' and zjzh_bzbh=lswbzd_bzbh" ;
+            string zhnm = this.ds.Tables[0].Rows[this.dataMgr.Position]["zjxyb_xyzh"].ToString();
+            string sql = "select zjzh_bzbh,lswbzd_bzmc from zjzh,lswbzd where zjzh_zhnm='" + SqlText(zhnm) + "' and zjzh_bzbh=lswbzd_bzbh" ;
             // ExecSQL is called three times with the same query; all three calls must see the same
             // first row for the currency code and name to match.
             if (Zalsatix.GS.Public.Biz.Client.PubFunctionClient.Current.ExecSQL(sql).Tables[0].Rows.Count > 0)
