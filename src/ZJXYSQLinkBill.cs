@@ -1382,8 +1382,7 @@ namespace Zalsatix.Deposit.Control
 			LRDs.Tables[0].TableName = "ZJXYZH";
 			this.dataGridExTableStyle2.MappingName = "ZJXYZH";
 			this.grid2.DataSource = this.LRDs.Tables["ZJXYZH"];
-            // LRDs was checked for null before it was first used.
-            if (LRDs != null) { type = this.BindingContext[LRDs.Tables[0]]; }
+			type = this.BindingContext[LRDs.Tables[0]];
 		}
 		private void ZJNBDQBill_CardBind(object sender, Zalsatix.GS.Public.Biz.Control.GridCardEventArgs e)
 		{
