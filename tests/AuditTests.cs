@@ -14,7 +14,7 @@ namespace Zalsatix.Deposit.Tests
     /// <summary>The audit panel (协议审核) and the five audit bills it opens.</summary>
     public class AuditTests : Harness
     {
-        // a centre user holding both agreement rights (XGBC modify/save/reject, SHQXSH audit/cancel)
+        // a centre user holding the given agreement rights, both when none are given (XGBC modify/save/reject, SHQXSH audit/cancel)
         private void SignInAuditor(params string[] rights)
         {
             SignIn(centreUser: true);

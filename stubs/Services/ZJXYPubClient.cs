@@ -49,8 +49,7 @@ namespace Zalsatix.ZJGL_ZJ.XY.Control.WSClient
         private static readonly string[] DateColumns = { "ZJXYB_QDRQ", "ZJXYB_QSRQ", "ZJXYB_JZRQ", "ZJXYB_SQRQ", "zjxyb_shrq" };
 
         // One row per agreement, with the names the forms show next to the codes.
-        // Mono.Data.Sqlite reads a column declared REAL as System.Single (7 digits), so numbers are read
-        // as text and parsed here. {0} is the column list of ZJXYB.
+        // {0} is the column list of ZJXYB.
         private const string AgreementSelect =
             "SELECT {0}," +
             " (SELECT u.LSBZDW_DWMC FROM LSBZDW u WHERE u.LSBZDW_DWBH = x.ZJXYB_DWBH LIMIT 1) AS LSBZDW_DWMC," +
