@@ -1374,8 +1374,8 @@ namespace Zalsatix.Deposit.Control
 			{
 				string[] ss = where.Split(',');
 
-				string DWBH = ss[0];
-				psCurZJJGBH = DWBH;
+				string JGBH = ss[0];
+				psCurZJJGBH = JGBH;
 				string DWBH1 = ss[1];
 				mDWBH = DWBH1;
 				string DWMC = ss[2];
@@ -1384,7 +1384,7 @@ namespace Zalsatix.Deposit.Control
 				string BZBH = ss[5];
 				string CQLX = ss[6];
 
-				strRe = Zalsatix.ZJGL_ZJ.XY.Control.WSClient.ZJXYPubClient.GetSrv().ZJXYBPLCX("1","",DWBH,DWBH1,DWMC,CZLC,BZBH,CQLX,ref pds,ref Messages);
+				strRe = Zalsatix.ZJGL_ZJ.XY.Control.WSClient.ZJXYPubClient.GetSrv().ZJXYBPLCX("1","",JGBH,DWBH1,DWMC,CZLC,BZBH,CQLX,ref pds,ref Messages);
 			}
 			else if(lcflag == "1")
 			{
@@ -1663,9 +1663,9 @@ namespace Zalsatix.Deposit.Control
 			if(dataMgr.Position == -1)
 				return;
 			
-			string xyzl = ds.Tables[0].Rows[dataMgr.Position]["zjxyb_nm"].ToString();
+			string xynm = ds.Tables[0].Rows[dataMgr.Position]["zjxyb_nm"].ToString();
 
-			string strMessage = Zalsatix.ZJGL_ZJ.XY.Control.WSClient.ZJXYPubClient.GetSrv().ZJXYZZ(xyzl);
+			string strMessage = Zalsatix.ZJGL_ZJ.XY.Control.WSClient.ZJXYPubClient.GetSrv().ZJXYZZ(xynm);
 			
 		
 			if(strMessage.Length > 0)
@@ -1682,9 +1682,9 @@ namespace Zalsatix.Deposit.Control
 		{
 			if(dataMgr.Position == -1)
 				return;
-			string xyzl = ds.Tables[0].Rows[dataMgr.Position]["zjxyb_nm"].ToString();
+			string xynm = ds.Tables[0].Rows[dataMgr.Position]["zjxyb_nm"].ToString();
 			
-			string strMessage = Zalsatix.ZJGL_ZJ.XY.Control.WSClient.ZJXYPubClient.GetSrv().ZJDepositCancelAuditSave(xyzl);
+			string strMessage = Zalsatix.ZJGL_ZJ.XY.Control.WSClient.ZJXYPubClient.GetSrv().ZJDepositCancelAuditSave(xynm);
 
 
 			if(strMessage.Length > 0)
@@ -1707,9 +1707,9 @@ namespace Zalsatix.Deposit.Control
 		{
 			if(dataMgr.Position == -1)
 				return;
-			string xyzl = ds.Tables[0].Rows[dataMgr.Position]["zjxyb_nm"].ToString();
+			string xynm = ds.Tables[0].Rows[dataMgr.Position]["zjxyb_nm"].ToString();
 
-			string strSQL = "update zjxyb set zjxyb_xyzt='01' where zjxyb_nm='"+xyzl.Replace("'","''")+"'";
+			string strSQL = "update zjxyb set zjxyb_xyzt='01' where zjxyb_nm='"+xynm.Replace("'","''")+"'";
 			try
 			{
 				Zalsatix.GS.Public.Biz.Client.PubFunctionClient.Current.ExecuteUpdateSql(strSQL);
