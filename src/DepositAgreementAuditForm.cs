@@ -1990,19 +1990,19 @@ namespace Zalsatix.Deposit.Control
             string beSaveFlag = "2";
 
             //获取当前gird中一行信息
-            DataSet newrow = ds.Copy();
-            newrow.Clear();
-            System.Data.DataRow tmpRow = newrow.Tables[0].NewRow();
-            for (int i = 0; i < newrow.Tables[0].Columns.Count; i++)
+            DataSet newDs = ds.Copy();
+            newDs.Clear();
+            System.Data.DataRow tmpRow = newDs.Tables[0].NewRow();
+            for (int i = 0; i < newDs.Tables[0].Columns.Count; i++)
             {
                 tmpRow[i] = e.Row[i];
             }
-            newrow.Tables[0].Rows.Add(tmpRow);
+            newDs.Tables[0].Rows.Add(tmpRow);
 
 
-            Zalsatix.ZJGL_ZJ.Pub.Control.FormateDataSource.CopyJE(newrow, "FormatedJE", "ZJXYB_JE");
+            Zalsatix.ZJGL_ZJ.Pub.Control.FormateDataSource.CopyJE(newDs, "FormatedJE", "ZJXYB_JE");
             string vsMessage = string.Empty;
-            vsMessage = Zalsatix.ZJGL_ZJ.XY.Control.WSClient.ZJXYPubClient.GetSrv().ZJDepositSave(newrow, beSaveFlag);
+            vsMessage = Zalsatix.ZJGL_ZJ.XY.Control.WSClient.ZJXYPubClient.GetSrv().ZJDepositSave(newDs, beSaveFlag);
             if (vsMessage.Length > 0)
             {
                 MessageBox.Show("保存失败！" + vsMessage);
@@ -2093,8 +2093,8 @@ namespace Zalsatix.Deposit.Control
                 return;
             }
 
-            int vsDateYYMMDD = Zalsatix.ZJGL_ZJ.Pub.Control.ZJPubFunction_DateTime.CompareDate(this.txtCRRQ.Text, this.txtQDRQ.Text);
-            if (vsDateYYMMDD < 0)
+            int cj = Zalsatix.ZJGL_ZJ.Pub.Control.ZJPubFunction_DateTime.CompareDate(this.txtCRRQ.Text, this.txtQDRQ.Text);
+            if (cj < 0)
             {
                 MessageBox.Show("存入日期不能小于签订日期！请检查！");
                 txtCRRQ.Focus();
@@ -2109,8 +2109,8 @@ namespace Zalsatix.Deposit.Control
             }
 
 
-            int vsDateYYMMDD = Zalsatix.ZJGL_ZJ.Pub.Control.ZJPubFunction_DateTime.CompareDate(this.txtCRRQ.Text, this.txtQDRQ.Text);
-            if (vsDateYYMMDD < 0)
+            int cj = Zalsatix.ZJGL_ZJ.Pub.Control.ZJPubFunction_DateTime.CompareDate(this.txtCRRQ.Text, this.txtQDRQ.Text);
+            if (cj < 0)
             {
                 MessageBox.Show("签订日期不能大于存入日期！请检查！");
                 txtQDRQ.Focus();
@@ -2254,12 +2254,12 @@ namespace Zalsatix.Deposit.Control
             {
                 return;
             }
-            string xybh = "";
+            string xynm = "";
             ZalsaTix.BillPrintAgent.BillPrintAgent _BillPrintAgent = new ZalsaTix.BillPrintAgent.BillPrintAgent();
             string[][] arr = new string[1][];
             arr[0] = new string[1];		// 列数	
-            xybh = ds.Tables[0].Rows[this.dataMgr.Position]["zjxyb_nm"].ToString().Trim();//协议内码
-            arr[0][0] = xybh;
+            xynm = ds.Tables[0].Rows[this.dataMgr.Position]["zjxyb_nm"].ToString().Trim();//协议内码
+            arr[0][0] = xynm;
             _BillPrintAgent.PrintBillEx("ZJDepositBL", "", arr, false);
         }
 
@@ -2269,12 +2269,12 @@ namespace Zalsatix.Deposit.Control
             {
                 return;
             }
-            string xybh = "";
+            string xynm = "";
             ZalsaTix.BillPrintAgent.BillPrintAgent _BillPrintAgent = new ZalsaTix.BillPrintAgent.BillPrintAgent();
             string[][] arr = new string[1][];
             arr[0] = new string[1];		// 列数	
-            xybh = ds.Tables[0].Rows[this.dataMgr.Position]["zjxyb_nm"].ToString().Trim();//协议内码
-            arr[0][0] = xybh;
+            xynm = ds.Tables[0].Rows[this.dataMgr.Position]["zjxyb_nm"].ToString().Trim();//协议内码
+            arr[0][0] = xynm;
             _BillPrintAgent.PrintBillEx("ZJDepositBL", "", arr, true);
         }
 
