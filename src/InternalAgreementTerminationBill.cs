@@ -1320,12 +1320,12 @@ namespace Zalsatix.Deposit.Control {
 				mDWMC = DWMC;            
 				string ZZCS=tempWhere[3];
 				string ywsh = tempWhere[4];
-				string JEFROM = tempWhere[5];
-				string JETO = tempWhere[6];		
+				string QDRQFrom = tempWhere[5];
+				string QDRQTo = tempWhere[6];		
 
 				// The first argument "1" asks for a list built from the split fields. When LcFlag
 				// is "1", the second call passes Where as one whole condition instead.
-				vstate = ZJXYPubClient.GetSrv().ZJXYBPLCX("1","",JGBH,DWBH,DWMC,ywsh,JEFROM,JETO,ref pds,ref vsErrMsg);
+				vstate = ZJXYPubClient.GetSrv().ZJXYBPLCX("1","",JGBH,DWBH,DWMC,ywsh,QDRQFrom,QDRQTo,ref pds,ref vsErrMsg);
 			}
 			else if(lcflag=="1")
 			{
@@ -1532,7 +1532,8 @@ namespace Zalsatix.Deposit.Control {
             Zalsatix.ZJGL_ZJ.Pub.Control.FormateDataSource.CopyJE(filterDs,"FormatedJE","ZJXYB_JE");
 			string returnValues=string.Empty;
             returnValues = ZJXYPubClient.GetSrv().ZJDepositSave(filterDs, indesStr);
-			// Any non-empty reply means failure, and the display fields keep their pre-save form.
+			// Any non-empty reply means failure. On failure ZJXYB_SQRQ stays without dots, because
+			// the dots are put back only after a successful save.
 			if(returnValues.Length>0)
 			{
 				MessageBox.Show("失败！"+ returnValues);
@@ -1553,13 +1554,13 @@ namespace Zalsatix.Deposit.Control {
 				return;
 			ifSaveFlag="U";
 			canFocus();
-			string strQSRQ = ds.Tables[0].Rows[dataMgr.Position]["ZJXYB_QDRQ"].ToString();
-			string strJZRQ = ds.Tables[0].Rows[dataMgr.Position]["ZJXYB_QSRQ"].ToString();
+			string strQDRQ = ds.Tables[0].Rows[dataMgr.Position]["ZJXYB_QDRQ"].ToString();
+			string strQSRQ = ds.Tables[0].Rows[dataMgr.Position]["ZJXYB_QSRQ"].ToString();
 			// The length test runs before the null test, so a null value would throw first.
 			// ToString on a DataRow field does not return null.
-			if(strQSRQ.Length==0 || strQSRQ==null)
+			if(strQDRQ.Length==0 || strQDRQ==null)
 				this.txtQDRQ.Text = PubFunctionClient.Current.GetCurrentDate();
-			if(strJZRQ.Length==0 || strJZRQ==null)
+			if(strQSRQ.Length==0 || strQSRQ==null)
 				this.txtCRRQ.Text = PubFunctionClient.Current.GetCurrentDate();
 		} 
 
