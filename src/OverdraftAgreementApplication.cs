@@ -1307,7 +1307,7 @@ namespace Zalsatix.Deposit.Control
         private void ZJNBTZBill_DataSave(object sender, Zalsatix.GS.Public.Biz.Control.GridSaveEventArgs e)
         {
             // Saving stops when no row is current.
-            if (dataMgr.Position == -1) return;
+            if (dataMgr.Position == -1) return;
             
             // Organization, unit and type come from the Where values, and the status is reset to
             // "01" on every save. The currency falls back to the one found by account help.
@@ -1594,12 +1594,11 @@ namespace Zalsatix.Deposit.Control
             }
             
             curAffairMemo = "协议编号：" + xybh + "  备注：" + bz + "  透支额度：" + tzje + "  协议账户：" + zh;
-            string psJGBH = this.psCompany;
             //判断此工作是否能进入工作流
             string curNo = this.ds.Tables[0].Rows[this.dataMgr.Position]["zjxyb_nm"].ToString();
             string assemblyName = "Zalsatix.ZJGL.ZJ.XY.WS.dll";
             string instanceClassName = "Zalsatix.ZJGL_ZJ.XY.Common.ZJDepositMgr";
-            bool isWork = Zalsatix.ZJGL_ZJ.Pub.WSClient.ZJWorkFlowClient.StartWorkFlow(psJGBH,"ZJXYGLD",curNo,curAffairMemo,assemblyName,instanceClassName,"",ref listaffairid);
+            bool isWork = Zalsatix.ZJGL_ZJ.Pub.WSClient.ZJWorkFlowClient.StartWorkFlow(this.psCompany,"ZJXYGLD",curNo,curAffairMemo,assemblyName,instanceClassName,"",ref listaffairid);
             if (isWork)
             {
                 if (listaffairid != null && listaffairid != string.Empty)
