@@ -1335,7 +1335,7 @@ namespace Zalsatix.Deposit.Control
             {
                 operateBtnState("yes");
             }
-            else if (flag == "04") // 终止状态
+            else if (flag == "04") // 有效状态
             {
                 operateBtnState("not");
             }
@@ -1393,12 +1393,12 @@ namespace Zalsatix.Deposit.Control
                 // mDWMC takes part 3, while dwmc (part 2) is what goes to the service; the two
                 // positions are not interchangeable.
                 mDWMC = strarr[3];
-                string where = strarr[4];   //flag
+                string xyzt = strarr[4];
                 string dwqx = strarr[5];
                 string userid = strarr[6]; //userID
 
                 vsResult = Zalsatix.ZJGL_ZJ.XY.Control.WSClient.ZJXYPubClient.GetSrv().ZJXYBPLCX("1",
-                    "", zjjgbh, dwbh, dwmc, where, dwqx, userid, ref pds, ref vsMessageText);
+                    "", zjjgbh, dwbh, dwmc, xyzt, dwqx, userid, ref pds, ref vsMessageText);
             }
             else if (this.LcFlag == "1")
             {
@@ -1657,15 +1657,15 @@ namespace Zalsatix.Deposit.Control
             this.ifSaveFlag = "U";
             canFocus();
 
-            string b = ds.Tables[0].Rows[dataMgr.Position]["ZJXYB_QDRQ"].ToString();
-            string c = ds.Tables[0].Rows[dataMgr.Position]["ZJXYB_QSRQ"].ToString();
+            string qdrq = ds.Tables[0].Rows[dataMgr.Position]["ZJXYB_QDRQ"].ToString();
+            string qsrq = ds.Tables[0].Rows[dataMgr.Position]["ZJXYB_QSRQ"].ToString();
             // The null test comes after Length, and ToString never returns null here, so only the
             // empty case matters.
-            if (b.Length == 0 || b == null)
+            if (qdrq.Length == 0 || qdrq == null)
             {
                 txtQDRQ.Text = PubFunctionClient.Current.GetCurrentDate();
             }
-            if (c.Length == 0 || c == null)
+            if (qsrq.Length == 0 || qsrq == null)
             {
                 txtCRRQ.Text = PubFunctionClient.Current.GetCurrentDate();
             }
