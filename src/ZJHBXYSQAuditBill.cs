@@ -24,7 +24,7 @@ namespace Zalsatix.Deposit.Control
 		private System.ComponentModel.Container components;
 		private System.Windows.Forms.Label label2;
 		private System.Windows.Forms.Label label1;
-		private string cczhBZBH = "";	//账户所属市地
+		private string cczhBZBH = "";	//存出账户币种
 		private string ifSaveFlag="S";
 
 		private Zalsatix.GS.Public.Biz.Control.TextBoxEx txtDW;
@@ -1653,8 +1653,8 @@ namespace Zalsatix.Deposit.Control
                     // is formatted as "1234.5" and passed on as "123450". The "#.##" format rounds
                     // to two decimals first.
                     string jeStr = je.ToString("#.##");
-                    string percent = Convert.ToString(Convert.ToDouble(jeStr) * 100);
-                    this.txtJeUpper.Text = ZJPubFunction.NumToUpper(percent);
+                    string fenStr = Convert.ToString(Convert.ToDouble(jeStr) * 100);
+                    this.txtJeUpper.Text = ZJPubFunction.NumToUpper(fenStr);
                 }
             }
         }
@@ -1668,8 +1668,8 @@ namespace Zalsatix.Deposit.Control
             }
             decimal xbJe = Convert.ToDecimal(this.txtXBJE.Text.ToString());
             string xbJeStr = xbJe.ToString("#.##");
-            string xbJePercent = Convert.ToString(Convert.ToDouble(xbJeStr) * 100);
-            this.txtXBJeUpper.Text = ZJPubFunction.NumToUpper(xbJePercent);
+            string xbFenStr = Convert.ToString(Convert.ToDouble(xbJeStr) * 100);
+            this.txtXBJeUpper.Text = ZJPubFunction.NumToUpper(xbFenStr);
         }
 
 		/// <summary>
@@ -1953,8 +1953,8 @@ namespace Zalsatix.Deposit.Control
             if (this.txtQDRQ.Text.Length == 0) return;
             // CompareDate returning a negative value means the start date falls before the signing
             // date.
-            int flag = ZJPubFunction_DateTime.CompareDate(this.txtCRRQ.Text, this.txtQDRQ.Text);
-            if (flag < 0)
+            int cj = ZJPubFunction_DateTime.CompareDate(this.txtCRRQ.Text, this.txtQDRQ.Text);
+            if (cj < 0)
             {
                 System.Windows.Forms.MessageBox.Show("存入日期不能小于签订日期！请检查！");
                 this.txtCRRQ.Focus();
@@ -1964,8 +1964,8 @@ namespace Zalsatix.Deposit.Control
 		private void txtQDRQ_LostFocusBefore(object sender, ActionContinueEventArgs e)
 		{
             if (this.txtCRRQ.Text.Length == 0) return;
-            int flag = ZJPubFunction_DateTime.CompareDate(this.txtCRRQ.Text, this.txtQDRQ.Text);
-            if (flag < 0)
+            int cj = ZJPubFunction_DateTime.CompareDate(this.txtCRRQ.Text, this.txtQDRQ.Text);
+            if (cj < 0)
             {
                 System.Windows.Forms.MessageBox.Show("签订日期不能大于存入日期！请检查！");
                 this.txtQDRQ.Focus();
@@ -1991,10 +1991,10 @@ namespace Zalsatix.Deposit.Control
                 return;
             }
             string nm = ds.Tables[0].Rows[dataMgr.Position]["zjxyb_nm"].ToString();
-            string flag = Zalsatix.ZJGL_ZJ.XY.Control.WSClient.ZJXYPubClient.GetSrv().ZJDepositAuditSave(nm);
-            if (flag.Length > 0)
+            string errMsg = Zalsatix.ZJGL_ZJ.XY.Control.WSClient.ZJXYPubClient.GetSrv().ZJDepositAuditSave(nm);
+            if (errMsg.Length > 0)
             {
-                MessageBox.Show("审核失败！" + flag);
+                MessageBox.Show("审核失败！" + errMsg);
                 return;
             }
             else
@@ -2033,10 +2033,10 @@ namespace Zalsatix.Deposit.Control
 			//取消审核
 			if (dataMgr.Position==-1) return;
             string nm = ds.Tables[0].Rows[dataMgr.Position]["zjxyb_nm"].ToString();
-            string flag = Zalsatix.ZJGL_ZJ.XY.Control.WSClient.ZJXYPubClient.GetSrv().ZJDepositCancelAuditSave(nm);
-            if (flag.Length > 0)
+            string errMsg = Zalsatix.ZJGL_ZJ.XY.Control.WSClient.ZJXYPubClient.GetSrv().ZJDepositCancelAuditSave(nm);
+            if (errMsg.Length > 0)
             {
-                MessageBox.Show("取消审核失败！" + flag);
+                MessageBox.Show("取消审核失败！" + errMsg);
                 return;
             }
             else
