@@ -2202,8 +2202,8 @@ namespace Zalsatix.Deposit.Control
 			}
 			#endregion
 
-			string jylx=ds.Tables[0].Rows[dataMgr.Position]["ZJXYB_NM"].ToString();
-			string xybh=ds.Tables[0].Rows[dataMgr.Position]["ZJXYB_XYZH"].ToString();
+			string xynm=ds.Tables[0].Rows[dataMgr.Position]["ZJXYB_NM"].ToString();
+			string xyzh=ds.Tables[0].Rows[dataMgr.Position]["ZJXYB_XYZH"].ToString();
 			string je=ds.Tables[0].Rows[dataMgr.Position]["ZJXYB_JE"].ToString();
 			string czrq=ds.Tables[0].Rows[dataMgr.Position]["ZJXYB_QSRQ"].ToString();
 			string yjwcqlsJZRQ=ds.Tables[0].Rows[dataMgr.Position]["ZJXYB_JZRQ"].ToString();
@@ -2212,7 +2212,7 @@ namespace Zalsatix.Deposit.Control
 			// the deadline. On success, only the in-memory row is updated to approved, with the
 			// current user and date as approver, so that the grid reflects the change without a
 			// reload.
-			string errMsg=ZJXYPubClient.GetSrv().ZJXDAuditSave(jylx,xybh,je,czrq,yjwcqlsJZRQ);
+			string errMsg=ZJXYPubClient.GetSrv().ZJXDAuditSave(xynm,xyzh,je,czrq,yjwcqlsJZRQ);
 
 				if(errMsg.Length>0)
 				{
@@ -2266,14 +2266,14 @@ namespace Zalsatix.Deposit.Control
 				return;
 			}
 
-			string jylx=ds.Tables[0].Rows[dataMgr.Position]["ZJXYB_NM"].ToString();
-			string xybh=ds.Tables[0].Rows[dataMgr.Position]["ZJXYB_XYZH"].ToString();
+			string xynm=ds.Tables[0].Rows[dataMgr.Position]["ZJXYB_NM"].ToString();
+			string xyzh=ds.Tables[0].Rows[dataMgr.Position]["ZJXYB_XYZH"].ToString();
 			string je=ds.Tables[0].Rows[dataMgr.Position]["ZJXYB_JE"].ToString();
 			string czrq=ds.Tables[0].Rows[dataMgr.Position]["ZJXYB_QSRQ"].ToString();
 			string yjwcqlsJZRQ=ds.Tables[0].Rows[dataMgr.Position]["ZJXYB_JZRQ"].ToString();
 			// This is the reverse of approval. On success, the row goes back to pending ("03"),
 			// and the approver and approval date are cleared.
-			string errMsg=ZJXYPubClient.GetSrv().ZJXDAuditCancleSave(jylx,xybh,je,czrq,yjwcqlsJZRQ);
+			string errMsg=ZJXYPubClient.GetSrv().ZJXDAuditCancleSave(xynm,xyzh,je,czrq,yjwcqlsJZRQ);
 
 			if(errMsg.Length>0)
 			{
