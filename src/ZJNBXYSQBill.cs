@@ -1388,8 +1388,8 @@ namespace Zalsatix.Deposit.Control
 				return;
 			}
 			string psRestID=string.Empty;//审批代理
-            string Comment = ds.Tables[0].Rows[this.dataMgr.Position]["ZJXYB_XYZT"].ToString().Trim();
-			string psBillNM=ds.Tables[0].Rows[this.dataMgr.Position]["ZJXYB_XYBH"].ToString().Trim();
+            string xyzt = ds.Tables[0].Rows[this.dataMgr.Position]["ZJXYB_XYZT"].ToString().Trim();
+			string psXYBH=ds.Tables[0].Rows[this.dataMgr.Position]["ZJXYB_XYBH"].ToString().Trim();
 			string psBZ=ds.Tables[0].Rows[this.dataMgr.Position]["ZJXYB_BZ"].ToString().Trim();
 			string psJE=ds.Tables[0].Rows[this.dataMgr.Position]["ZJXYB_JE"].ToString().Trim();
 			string psCCZH=ds.Tables[0].Rows[this.dataMgr.Position]["XYZHMC"].ToString().Trim();
@@ -1399,7 +1399,7 @@ namespace Zalsatix.Deposit.Control
 				double d=Convert.ToDouble(psJE);
 				psJE=d.ToString("###,###,###,###,##0.00");
 			}
-			string sBZ = "协议编号："+psBillNM+"  备注："+psBZ+"  金额："+psJE+"  协议账户："+psCCZH;
+			string sBZ = "协议编号："+psXYBH+"  备注："+psBZ+"  金额："+psJE+"  协议账户："+psCCZH;
 			bool res;
 
             res = Zalsatix.ZJGL_ZJ.Pub.WSClient.ZJWorkFlowClient.StartWorkFlow(psCompany,                      //公司编号
@@ -1418,9 +1418,9 @@ namespace Zalsatix.Deposit.Control
 			if((res==true)&&(psRestID!=""))
 			{
                 // The status test means only a row still in '01' or '05', and unchanged since it
-                // was read into Comment, moves to '02'. A row changed in between is left as it
+                // was read into xyzt, moves to '02'. A row changed in between is left as it
                 // was.
-                string sql1 = "update ZJXYB SET ZJXYB_XYZT='02',ZJXYB_BZ01='" + EscapeSql(psRestID) + "' WHERE ZJXYB_NM='" + EscapeSql(ds.Tables[0].Rows[this.dataMgr.Position]["zjxyb_nm"].ToString()) + "'  and ZJXYB_XYZT in('01','05') and ZJXYB_XYZT='" + EscapeSql(Comment) + "'";
+                string sql1 = "update ZJXYB SET ZJXYB_XYZT='02',ZJXYB_BZ01='" + EscapeSql(psRestID) + "' WHERE ZJXYB_NM='" + EscapeSql(ds.Tables[0].Rows[this.dataMgr.Position]["zjxyb_nm"].ToString()) + "'  and ZJXYB_XYZT in('01','05') and ZJXYB_XYZT='" + EscapeSql(xyzt) + "'";
 				try
 				{
 					Zalsatix.GS.Public.Biz.Client.PubFunctionClient.Current.ExecuteUpdateSql(sql1);
