@@ -1801,9 +1801,9 @@ namespace Zalsatix.Deposit.Control
             dsnew = ds.Copy();
             dsnew.Clear();
             DataRow rw = dsnew.Tables[0].NewRow();
-            for (int num = 0; num < dsnew.Tables[0].Columns.Count; num++)
+            for (int i = 0; i < dsnew.Tables[0].Columns.Count; i++)
             {
-                rw[num] = e.Row[num];
+                rw[i] = e.Row[i];
             }
             dsnew.Tables[0].Rows.Add(rw);
             FormateDataSource.CopyJE(dsnew, "FormatedJE", "ZJXYB_JE");
@@ -1836,9 +1836,9 @@ namespace Zalsatix.Deposit.Control
             ifSaveFlag = "U";
             canFocus();
 
-            string sqrq = ds.Tables[0].Rows[this.dataMgr.Position]["ZJXYB_QDRQ"].ToString();
+            string qdrq = ds.Tables[0].Rows[this.dataMgr.Position]["ZJXYB_QDRQ"].ToString();
             string cdrq = ds.Tables[0].Rows[this.dataMgr.Position]["ZJXYB_QSRQ"].ToString();
-            if ((sqrq.Length == 0) || (sqrq == null))
+            if ((qdrq.Length == 0) || (qdrq == null))
             {
                 txtQDRQ.Text = PubFunctionClient.Current.GetCurrentDate();
             }
@@ -1974,11 +1974,11 @@ namespace Zalsatix.Deposit.Control
                 || strSave_JZRQ != pubDQRQ || strSave_QDRQ != pubQDRQ || strSave_CDRQ != pubCRRQ
                 || strSave_NLV != pubNLV || strSave_ZY != pubZY)
             {
-                return ((false));
+                return false;
             }
             else
             {
-                return ((true));
+                return true;
             }
         }
 
