@@ -1674,9 +1674,9 @@ namespace Zalsatix.Deposit.Control
             {
                 return;
             }
-            int flg = ZJPubFunction_DateTime.CompareDate(
+            int cj = ZJPubFunction_DateTime.CompareDate(
                 txtCRRQ.Text, txtQDRQ.Text);
-            if (flg < 0)
+            if (cj < 0)
             {
                 MessageBox.Show("存入日期不能小于签订日期！请检查！");
                 txtCRRQ.Focus();
@@ -1690,9 +1690,9 @@ namespace Zalsatix.Deposit.Control
             {
                 return;
             }
-            int flg = ZJPubFunction_DateTime.CompareDate(txtCRRQ.Text,
+            int cj = ZJPubFunction_DateTime.CompareDate(txtCRRQ.Text,
                 txtQDRQ.Text);
-            if (flg < 0)
+            if (cj < 0)
             {
                 MessageBox.Show("签订日期不能大于存入日期！请检查！");
                 txtQDRQ.Focus();
@@ -1718,9 +1718,9 @@ namespace Zalsatix.Deposit.Control
 
             }
 
-            string json = ds.Tables[0].Rows[dataMgr.Position]["zjxyb_nm"].ToString();
+            string xynm = ds.Tables[0].Rows[dataMgr.Position]["zjxyb_nm"].ToString();
 
-            string msg = ZJXYPubClient.GetSrv().ZJDepositAuditSave(json);
+            string msg = ZJXYPubClient.GetSrv().ZJDepositAuditSave(xynm);
             if (msg.Length > 0)
             {
                 MessageBox.Show("审核失败！" + msg);
@@ -1762,9 +1762,9 @@ namespace Zalsatix.Deposit.Control
             if (dataMgr.Position == -1)
                 return;
 
-            string json = ds.Tables[0].Rows[dataMgr.Position]["zjxyb_nm"].ToString();
+            string xynm = ds.Tables[0].Rows[dataMgr.Position]["zjxyb_nm"].ToString();
 
-            string msg = ZJXYPubClient.GetSrv().ZJDepositCancelAuditSave(json);
+            string msg = ZJXYPubClient.GetSrv().ZJDepositCancelAuditSave(xynm);
             if (msg.Length > 0)
             {
                 MessageBox.Show("取消审核失败！" + msg);
@@ -1786,9 +1786,9 @@ namespace Zalsatix.Deposit.Control
             if (dataMgr.Position == -1)
                 return;
 
-            string json = ds.Tables[0].Rows[dataMgr.Position]["zjxyb_nm"].ToString();
+            string xynm = ds.Tables[0].Rows[dataMgr.Position]["zjxyb_nm"].ToString();
 
-            string sql = "update zjxyb set zjxyb_xyzt='01' where zjxyb_nm='" + json.Replace("'", "''") + "'";
+            string sql = "update zjxyb set zjxyb_xyzt='01' where zjxyb_nm='" + xynm.Replace("'", "''") + "'";
             try
             {
                 Zalsatix.GS.Public.Biz.Client.PubFunctionClient.Current.ExecuteUpdateSql(sql);
