@@ -1599,7 +1599,7 @@ namespace Zalsatix.Deposit.Control
             //必须的变量
             string sErr = string.Empty;
             string sReturn = string.Empty;
-            string v_WorkItemTitle = ds.Tables[0].Rows[dataMgr.Position]["ZJXYB_XYZT"].ToString().Trim();
+            string xyzt = ds.Tables[0].Rows[dataMgr.Position]["ZJXYB_XYZT"].ToString().Trim();
             string XYBH = ds.Tables[0].Rows[dataMgr.Position]["ZJXYB_XYBH"].ToString().Trim();
             string BZ = ds.Tables[0].Rows[dataMgr.Position]["ZJXYB_BZ"].ToString().Trim();
             string v_JE = ds.Tables[0].Rows[dataMgr.Position]["ZJXYB_JE"].ToString().Trim();
@@ -1611,12 +1611,11 @@ namespace Zalsatix.Deposit.Control
             }
             string stooltip = "协议编号：" + XYBH + "  备注："
                 + BZ + "  金额：" + v_JE;
-            string zjjgbh = psCompany;
             string djid = ds.Tables[0].Rows[dataMgr.Position]["zjxyb_nm"].ToString();
             string assemblyName = @"Zalsatix.ZJGL.ZJ.XY.WS.dll";
             string className = "Zalsatix.ZJGL_ZJ.XY.Common.ZJDepositMgr";
 
-            bool result = ZJWorkFlowClient.StartWorkFlow(zjjgbh, "ZJXYGLD",
+            bool result = ZJWorkFlowClient.StartWorkFlow(psCompany, "ZJXYGLD",
                       djid, stooltip, assemblyName, className, "", ref sReturn);
 
             if (result)
@@ -1628,7 +1627,7 @@ namespace Zalsatix.Deposit.Control
                     string sSql;
                     // The status moves to '02' only while the row is still '01' or '05' and still
                     // has the status read above. The workflow return value is kept in ZJXYB_BZ01.
-                    sSql = "update ZJXYB SET ZJXYB_XYZT='02',ZJXYB_BZ01='" + SqlText(sReturn) + "' WHERE ZJXYB_NM='" + SqlText(djid) + "'" + "  and ZJXYB_XYZT in('01','05') " + " and ZJXYB_XYZT='" + SqlText(v_WorkItemTitle) + "'";
+                    sSql = "update ZJXYB SET ZJXYB_XYZT='02',ZJXYB_BZ01='" + SqlText(sReturn) + "' WHERE ZJXYB_NM='" + SqlText(djid) + "'" + "  and ZJXYB_XYZT in('01','05') " + " and ZJXYB_XYZT='" + SqlText(xyzt) + "'";
                     try
                     {
                         PubFunctionClient.Current.ExecuteUpdateSql(sSql);
@@ -1653,7 +1652,7 @@ namespace Zalsatix.Deposit.Control
                 if (ifSaveFlag == "A")
                 {
                     // While adding, the number reserved on add is used rather than the text box,
-                    // which the user may have changed.
+                    // which may have been rebound to another row.
                     psBillCode = vsNewADDBH;
                 }
                 if (psBillCode.Length > 0)
