@@ -1122,11 +1122,7 @@ namespace Zalsatix.Deposit.Control
 
 		private void buttonState()
 		{
-			string tj = this.where;
-			string[] st;
-			char[] sp = new char[1];
-			sp[0]=',';
-			st = tj.Split(sp);
+			string[] st = this.where.Split(',');
 			// The Where string is comma-separated; field 4 is the status code. Fewer than five
 			// fields throws IndexOutOfRangeException, and a null Where throws before the split.
 			string zt = st[4];
@@ -1176,11 +1172,7 @@ namespace Zalsatix.Deposit.Control
 			string l = "";
 			if(lcflag!="1")
 			{
-				string tj = this.where;
-				string[] st;
-				char[] sp = new char[1];
-				sp[0]=',';
-				st = tj.Split(sp);
+				string[] st = this.where.Split(',');
 				string jgbh = st[0];
 				this.psCurZJJGBH = jgbh;
 				string dwbh = st[1];
@@ -1318,7 +1310,7 @@ namespace Zalsatix.Deposit.Control
 			string strSQL = "select ZJYWZH_KZLX,ZJYWZH_BH from zjywzh where zjywzh_ywbh='013' and zjywzh_zhlx='1'";
 			DataSet ds = PubFunctionClient.Current.ExecSQL(strSQL);
 			string kzlx = "";
-			string sqrBH = "";
+			string ywzhbh = "";
 			if(ds.Tables[0].Rows.Count>0)
 			{
 				kzlx = ds.Tables[0].Rows[0]["ZJYWZH_KZLX"].ToString(); 
@@ -1327,14 +1319,14 @@ namespace Zalsatix.Deposit.Control
 			// IN list, and kzlx is taken from the first row only.
 			if(ds.Tables[0].Rows.Count==1)
 			{
-				sqrBH = ds.Tables[0].Rows[0]["ZJYWZH_BH"].ToString();
+				ywzhbh = ds.Tables[0].Rows[0]["ZJYWZH_BH"].ToString();
 				if(kzlx=="1")
 				{
-					strWhere += " and ZJZH_LXBH='"+sqrBH+"'";
+					strWhere += " and ZJZH_LXBH='"+ywzhbh+"'";
 				}
 				else if(kzlx=="2")
 				{
-					strWhere += " and ZJZH_XZBH='"+sqrBH+"'";  
+					strWhere += " and ZJZH_XZBH='"+ywzhbh+"'";  
 				}
 			}
 			else if(ds.Tables[0].Rows.Count>1)
@@ -1343,15 +1335,15 @@ namespace Zalsatix.Deposit.Control
 				{
 					string t = ds.Tables[0].Rows[i]["ZJYWZH_BH"].ToString().Trim();
 					// Each code is added after a comma, so the list begins with a leading comma.
-					sqrBH = sqrBH + ",'" + t + "'";
+					ywzhbh = ywzhbh + ",'" + t + "'";
 				}
 				if(kzlx=="1")
 				{
-					strWhere += " and ZJZH_LXBH in ("+sqrBH+")";
+					strWhere += " and ZJZH_LXBH in ("+ywzhbh+")";
 				}
 				else if(kzlx=="2")
 				{
-					strWhere += " and ZJZH_XZBH in ("+sqrBH+")";
+					strWhere += " and ZJZH_XZBH in ("+ywzhbh+")";
 				}
 			}
 
@@ -1424,7 +1416,7 @@ namespace Zalsatix.Deposit.Control
 			e.Row["ZJXYB_SHR"]="";
 			e.Row["ZJXYB_SHRQ"]="";
 
-			// The signing-date column is stored without dots, e.g. "2024.03.15" becomes
+			// The application-date column is stored without dots, e.g. "2024.03.15" becomes
 			// "20240315". The display form is restored after a successful save.
 			e.Row["ZJXYB_SQRQ"]=e.Row["ZJXYB_SQRQ"].ToString().Replace(".","");
 			string czlx = "2";
