@@ -481,7 +481,7 @@ namespace Zalsatix.Deposit.Control
 		/// 获取表数据
 		private void GetBill()
 		{
-			double paramDate = 0;
+			double aheadDays = 0;
 			// Single quotes are doubled so the code can be embedded in the SQL literal; a null
 			// code searches for an empty key.
 			string zhsqts = "select lsgscs_value from LSGSCS@YY@ where lsgscs_mkid='ZJ' and lsgscs_hsdw='" + (psCurZJJGBH == null ? "" : psCurZJJGBH.Replace("'", "''")) + "' and lsgscs_key='ZJ_XYTSTS'";
@@ -495,7 +495,7 @@ namespace Zalsatix.Deposit.Control
                 {
 					// The stored value must parse as a number; a blank or non-numeric setting
 					// throws FormatException out of the load handler.
-					paramDate = Convert.ToDouble(ddZHSQTS.Tables[0].Rows[0]["lsgscs_value"].ToString());
+					aheadDays = Convert.ToDouble(ddZHSQTS.Tables[0].Rows[0]["lsgscs_value"].ToString());
                 }
 			}
 			catch ( Exception err )
@@ -504,7 +504,7 @@ namespace Zalsatix.Deposit.Control
 			}
 			// Cut-off date is today plus the configured days, e.g. 30 gives the date 30 days
 			// ahead.
-			string ldateTime = ZJPubFunction_DateTime.AddDay ( PubFunctionClient.Current.GetCurrentDate() , paramDate );
+			string ldateTime = ZJPubFunction_DateTime.AddDay ( PubFunctionClient.Current.GetCurrentDate() , aheadDays );
 
 			string strDw = "";
 			string strJg = "";
@@ -525,9 +525,9 @@ namespace Zalsatix.Deposit.Control
 			string errInfo = "";
 			// Only a return of "1" sets the table name and formatted columns; "-1" shows the
 			// error, and any other value leaves pds unformatted with no message.
-			string ds = ZJXYPubClient.GetSrv().ZJXYBPLCX("2", "", strJg, strDw, lxbh, "04", "", ldateTime, ref pds, ref errInfo);
+			string ret = ZJXYPubClient.GetSrv().ZJXYBPLCX("2", "", strJg, strDw, lxbh, "04", "", ldateTime, ref pds, ref errInfo);
 
-			if (ds == "1")
+			if (ret == "1")
 			{
 				// BindGrid looks the table up by this name and the table style maps to it, so the
 				// two strings must stay equal.
@@ -538,7 +538,7 @@ namespace Zalsatix.Deposit.Control
 				FormateDataSource.FormateDate(ref pds, "zjxyb_jzrq");
 				FormateDataSource.FormateDate(ref pds, "zjxyb_qsrq");
 			}
-			else if (ds == "-1")
+			else if (ret == "-1")
 			{
 				MessageBox.Show("获取存款协议列表出错！" + errInfo);
 			}
@@ -565,7 +565,7 @@ namespace Zalsatix.Deposit.Control
 			if (type.Position == -1)
 				return;
 
-			string xybh = pds.Tables[0].Rows[type.Position]["zjxyb_nm"].ToString();
+			string xynm = pds.Tables[0].Rows[type.Position]["zjxyb_nm"].ToString();
 			string lx = pds.Tables[0].Rows[type.Position]["zjxyb_lxbh"].ToString();
 
 				
@@ -573,7 +573,7 @@ namespace Zalsatix.Deposit.Control
 			if (lx == "03")
 			{
 				ZJNBXYSQAuditBill nnBill = new ZJNBXYSQAuditBill();
-				nnBill.Where = xybh;
+				nnBill.Where = xynm;
 				nnBill.LcFlag = "1";
 				nnBill.ProcessID = this.ProcessID;
 				nnBill.Show();
@@ -581,7 +581,7 @@ namespace Zalsatix.Deposit.Control
 			if (lx == "04")
 			{
 				DepositAgreementAuditForm yhBill = new DepositAgreementAuditForm();
-				yhBill.Where = xybh;
+				yhBill.Where = xynm;
 				yhBill.LcFlag = "1";
 				yhBill.ProcessID = this.ProcessID;
 				yhBill.Show();
@@ -589,7 +589,7 @@ namespace Zalsatix.Deposit.Control
 			if (lx == "05")
 			{
 				ZJTZXYSQAuditBill tzBill = new ZJTZXYSQAuditBill();
-				tzBill.Where = xybh;
+				tzBill.Where = xynm;
 				tzBill.LcFlag = "1";
 				tzBill.ProcessID = this.ProcessID;
 				tzBill.Show();
@@ -597,7 +597,7 @@ namespace Zalsatix.Deposit.Control
 			if (lx == "06")
 			{
 				ZJXEXYSQAuditBill xeBill = new ZJXEXYSQAuditBill();
-				xeBill.Where = xybh;
+				xeBill.Where = xynm;
 				xeBill.LcFlag = "1";
 				xeBill.ProcessID = this.ProcessID;
 				xeBill.Show();
@@ -605,7 +605,7 @@ namespace Zalsatix.Deposit.Control
 			if (lx == "07")
 			{
 				ZJHBXYSQAuditBill hbBill = new ZJHBXYSQAuditBill();
-				hbBill.Where = xybh;
+				hbBill.Where = xynm;
 				hbBill.LcFlag = "1";
 				hbBill.ProcessID = this.ProcessID;
 				hbBill.Show();
@@ -632,14 +632,14 @@ namespace Zalsatix.Deposit.Control
 			
 			if (dr == DialogResult.No)
 				return;
-			string xybh = pds.Tables[0].Rows[type.Position]["zjxyb_nm"].ToString();
+			string xynm = pds.Tables[0].Rows[type.Position]["zjxyb_nm"].ToString();
 
-			string ds = ZJXYPubClient.GetSrv().ZJXYZZ(xybh);
+			string err = ZJXYPubClient.GetSrv().ZJXYZZ(xynm);
 
 			// An empty reply means success; any text is the error shown to the user.
-			if (ds.Length > 0)
+			if (err.Length > 0)
 			{
-				MessageBox.Show("终止失败！" + ds);
+				MessageBox.Show("终止失败！" + err);
 			}
 			else
 			{
