@@ -1182,7 +1182,7 @@ namespace Zalsatix.Deposit.Control
             // only in BindGrid, so Position -1 means the grid holds no current row.
             if (pds == null || this.type.Position == -1) return;
             double bl_db=0;
-            string type = "1";
+            string mode = "1";
             if (rb1.Checked == true)
             {
                 if (this.txtMBZ.Text.Length == 0 || Convert.ToDouble(this.txtMBZ.Text) == 0)
@@ -1203,14 +1203,14 @@ namespace Zalsatix.Deposit.Control
             }
             if (rb1.Checked == true)
             {
-                type = "1";
+                mode = "1";
                 // The rate is entered as a percentage and sent as a fraction, e.g. 3.5 becomes
                 // 0.035. Mode "1" means the new rate equals this value.
                 bl_db = Convert.ToDouble(this.txtMBZ.Text) / 100;
             }
             if (rb2.Checked == true)
             {
-                type = "2";
+                mode = "2";
                 // Mode "2" means the new rate is the old rate plus this value. It may be negative,
                 // e.g. -0.25 becomes -0.0025 and lowers a 3% rate to 2.75%.
                 bl_db = Convert.ToDouble(this.txtBDZ.Text) / 100;
@@ -1222,9 +1222,7 @@ namespace Zalsatix.Deposit.Control
             {
                 foreach (DataRow dr in pds.Tables[0].Rows)
                 {
-                    string sfsy = dr["ZJXYB_NM"].ToString();
-
-                    xyms += sfsy + ",";
+                    xyms += dr["ZJXYB_NM"].ToString() + ",";
                 }
             }
             else
@@ -1233,9 +1231,7 @@ namespace Zalsatix.Deposit.Control
                 {
                     if (Convert.ToBoolean(dr["Check"]))
                     {
-                        string sfsy = dr["ZJXYB_NM"].ToString();
-
-                        xyms += sfsy + ",";
+                        xyms += dr["ZJXYB_NM"].ToString() + ",";
                     }
                 }
             }
@@ -1252,7 +1248,7 @@ namespace Zalsatix.Deposit.Control
 
             // The service returns an empty string on success and error text on failure, so any
             // non-empty result is treated as failure.
-            string res = Zalsatix.ZJGL_ZJ.XY.Control.WSClient.ZJXYPubClient.GetSrv().ZJXDXYLVBG(xyms, bl_db, type);
+            string res = Zalsatix.ZJGL_ZJ.XY.Control.WSClient.ZJXYPubClient.GetSrv().ZJXDXYLVBG(xyms, bl_db, mode);
 
             if (res.Length > 0)
             {
@@ -1474,13 +1470,13 @@ namespace Zalsatix.Deposit.Control
             if (this.type.Position == -1) return;
             // The current row's ZJXYB_NM is passed as Where to the review form. LcFlag "1" is set
             // on both forms.
-            string ids = pds.Tables[0].Rows[this.type.Position]["ZJXYB_NM"].ToString();
+            string xynm = pds.Tables[0].Rows[this.type.Position]["ZJXYB_NM"].ToString();
             string type = pds.Tables[0].Rows[this.type.Position]["ZJXYB_LXBH"].ToString();
             if (type == "03")
             {
                 ZJNBXYSQAuditBill frm1 = new ZJNBXYSQAuditBill();
                 frm1.ProcessID = this.ProcessID;
-                frm1.Where = ids;
+                frm1.Where = xynm;
                 frm1.LcFlag = "1";
                 frm1.Show();
             }
@@ -1488,7 +1484,7 @@ namespace Zalsatix.Deposit.Control
             {
                 DepositAgreementAuditForm frm1 = new DepositAgreementAuditForm();
                 frm1.ProcessID = this.ProcessID;
-                frm1.Where = ids;
+                frm1.Where = xynm;
                 frm1.LcFlag = "1";
                 frm1.Show();
             }
