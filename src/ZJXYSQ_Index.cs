@@ -429,7 +429,7 @@ namespace Zalsatix.Deposit.Control
                 return;
             }
             // The target form receives one comma-joined string: centre code, unit code, agreement
-            // key, unit name, agreement key again. A comma inside the unit name would shift the
+            // type key, unit name, type key again. A comma inside the unit name would shift the
             // fields after it, and the key is sent twice, so the order must match what the forms
             // split on.
             string sWher = this.psCurZJJGBH
