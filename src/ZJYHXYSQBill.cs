@@ -1032,18 +1032,18 @@ namespace Zalsatix.Deposit.Control
 		
 
 				// Where is split on commas and needs at least five parts: agency code, unit code,
-				// a unit value passed to the query, the unit name shown on the card, and the
-				// agreement type. With fewer than five parts this throws.
+				// the agreement type passed to the query, the unit name shown on the card, and the
+				// agreement type again. With fewer than five parts this throws.
 				string[] vsArray = where.Split(',');
 				string vsZJJGBH = vsArray[0];this.psCurZJJGBH=vsZJJGBH;
 				string vsDWBH = vsArray[1];this.mDWBH =vsDWBH;
-				string vsDWMC = vsArray[2];
+				string vsXYLXBH = vsArray[2];
 				mDWMC=vsArray[3];
 				this.vsXYLX=vsArray[4];
 
 				// Only agreements in status 01 or 05 are listed. These are the same two states
 				// that can later be submitted.
-				resultValue = Zalsatix.ZJGL_ZJ.XY.Control.WSClient.ZJXYPubClient.GetSrv().ZJXYBPLCX("1","",vsZJJGBH,vsDWBH,vsDWMC ,"'01','05'","","",ref pds, ref vsMessageBoxInfo);
+				resultValue = Zalsatix.ZJGL_ZJ.XY.Control.WSClient.ZJXYPubClient.GetSrv().ZJXYBPLCX("1","",vsZJJGBH,vsDWBH,vsXYLXBH ,"'01','05'","","",ref pds, ref vsMessageBoxInfo);
 			}
 
 			if(resultValue == "1")
@@ -1509,11 +1509,10 @@ namespace Zalsatix.Deposit.Control
 
 			string cczh=ds.Tables[0].Rows[dataMgr.Position]["XYZHMC"].ToString().Trim();
 			string appparam = "协议编号：" + xybh +"  备注：" + mark + "  金额：" + s_je  + "  协议账户：" + cczh; 
-			string zjmk = this.psCompany;
 			string nm = this.ds.Tables[0].Rows[this.dataMgr.Position]["zjxyb_nm"].ToString();
 			string m_AssemblyName = "Zalsatix.ZJGL.ZJ.XY.WS.dll"; //业务类所在的程序集名称
 			string m_ClassName = "Zalsatix.ZJGL_ZJ.XY.Common.ZJDepositMgr";  //业务类所在命名空间和类名
-			bool blnStart = Zalsatix.ZJGL_ZJ.Pub.WSClient.ZJWorkFlowClient.StartWorkFlow(zjmk,"ZJXYGLD",nm,appparam,m_AssemblyName,m_ClassName,"",ref strApp);
+			bool blnStart = Zalsatix.ZJGL_ZJ.Pub.WSClient.ZJWorkFlowClient.StartWorkFlow(this.psCompany,"ZJXYGLD",nm,appparam,m_AssemblyName,m_ClassName,"",ref strApp);
 				// The status moves to 02 only when the workflow started and returned an id.
 				// Otherwise nothing changes and no message is shown.
 				if(blnStart && strApp!=null && strApp!=string.Empty )
