@@ -1492,7 +1492,7 @@ namespace Zalsatix.Deposit.Control
             {
                 return;
             }
-            if (txtJE.Text.Trim() == "0" || txtJE.Text.Trim() == "0.00")
+            if (checkJe() && Convert.ToDouble(txtJE.Text.Replace(",", "")) == 0)
             {
                 MessageBox.Show("请输入金额！");
                 return;
