@@ -28,8 +28,8 @@ namespace Zalsatix.Deposit.Tests
         private static void Agreement(string nm, string type, string status, string unit = "0101", string signed = "20240105", double down = 300)
         {
             Sql("insert into ZJXYB (zjxyb_nm, ZJXYB_XYBH, ZJXYB_LXBH, zjxyb_xyzt, ZJXYB_JGBH, ZJXYB_DWBH, ZJXYB_XYZH, ZJXYB_DFZH, ZJXYB_JE, ZJXYB_SHJE," +
-                " ZJXYB_XHJE, ZJXYB_LL, ZJXYB_XM01, ZJXYB_XM03, ZJXYB_QDRQ, ZJXYB_QSRQ, ZJXYB_JZRQ, ZJXYB_SQR, ZJXYB_SQRQ) values" +
-                " (@p0, @p1, @p2, @p3, @p4, @p5, 'A1', 'A2', 1000, 500, @p7, 0.0125, '0', '1', @p6, @p6, '20250105', '李四', '20240102')",
+                " ZJXYB_XHJE, ZJXYB_LL, ZJXYB_QDRQ, ZJXYB_QSRQ, ZJXYB_JZRQ, ZJXYB_SQR, ZJXYB_SQRQ) values" +
+                " (@p0, @p1, @p2, @p3, @p4, @p5, 'A1', 'A2', 1000, 500, @p7, 0.0125, @p6, @p6, '20250105', '李四', '20240102')",
                 nm, "XY-" + nm, type, status, unit.Substring(0, 2), unit, signed, down);
         }
 

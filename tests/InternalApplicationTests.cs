@@ -139,6 +139,10 @@ namespace Zalsatix.Deposit.Tests
             Assert.Equal("保存成功！", Messages.Last());
             Click(bill, "btn_Add");
             Assert.Equal("0101010002", Find<TextBoxEx>(bill, "txtXYBH").Text);
+            // a new card discarded while another is listed gives its number back too
+            Click(bill, "btn_Del");
+            Click(bill, "btn_Add");
+            Assert.Equal("0101010002", Find<TextBoxEx>(bill, "txtXYBH").Text);
         }
 
         [Fact]

@@ -322,7 +322,8 @@ namespace Zalsatix.GS.Public.Biz.Control
     {
     }
 
-    /// <summary>Two radio buttons: the first gives RadioValue "1", the second "0".</summary>
+    /// <summary>Two radio buttons: the first gives RadioValue "1", the second "0"; neither checked
+    /// (bound to NULL, or set to any other value) gives "".</summary>
     public class RadioButtonList : UserControl
     {
         private readonly RadioButton first = new RadioButton();
@@ -357,13 +358,13 @@ namespace Zalsatix.GS.Public.Biz.Control
         [Bindable(true)]
         public string RadioValue
         {
-            get { return first.Checked ? "1" : "0"; }
-            set { if (value == "0") second.Checked = true; else first.Checked = true; }
+            get { return first.Checked ? "1" : second.Checked ? "0" : ""; }
+            set { first.Checked = value == "1"; second.Checked = value == "0"; }
         }
 
         public void BindData(string property, DataTable table, string column)
         {
-            TwoWayBinding.Bind(this, property, table, column, "1");
+            TwoWayBinding.Bind(this, property, table, column, "");
         }
     }
 }

@@ -54,7 +54,7 @@ namespace Zalsatix.ZJGL_ZJ.Pub.Control
             pnlOuter.Controls.Add(panelEx2);
             pnlOuter.Controls.Add(pageCtrl);
             btn_Add = Button("btn_Add", "增加(&A)", 8, Add);
-            btn_Del = Button("btn_Del", "删除(&D)", 80, Delete);
+            btn_Del = Button("btn_Del", "删除(&D)", 80, null);
             btn_Save = Button("btn_Save", "保存(&S)", 432, Save);
             btn_Cancle = Button("btn_Cancle", "取消(&C)", 504, Cancel);
             btn_Back = Button("btn_Back", "退出(&X)", 576, delegate { Close(); });
@@ -81,6 +81,8 @@ namespace Zalsatix.ZJGL_ZJ.Pub.Control
         {
             if (!DesignMode)
             {
+                // after the form's own Click handlers, which read the card as it was before the row goes
+                btn_Del.Click += Delete;
                 if (DictLoad != null) DictLoad(this, EventArgs.Empty);
                 LoadData();
             }
