@@ -1719,15 +1719,7 @@ namespace Zalsatix.Deposit.Control
             txtFDLV.BindData("Text", e.Table, "ZJXYB_XM02");//浮动利率名称
             rbJXFS.BindData("RadioValue", e.Table, "ZJXYB_XM01");//计息方式
             rbFDLVJSFS.BindData("RadioValue", e.Table, "ZJXYB_XM03");//浮动利率计算方式
-
-            //求所属银行
-            string sZHNM = ds.Tables[0].Rows[this.dataMgr.Position]["zjxyb_xyzh"].ToString();
-
-            string sSQL = "select zjzh_bzbh,FULLNAME,lswbzd_bzmc from zjzh  left join banks on zjzh_bankID = BankID left join lswbzd on  zjzh_bzbh =lswbzd_bzbh where zjzh_zhnm='" + sZHNM.Replace("'", "''") + "'";
-            if (PubFunctionClient.Current.ExecSQL(sSQL).Tables[0].Rows.Count > 0)
-            {
-                txtBank.Text = PubFunctionClient.Current.ExecSQL(sSQL).Tables[0].Rows[0]["FULLNAME"].ToString();//所属银行
-            }
+            txtBank.BindData("Text", e.Table, "FULLNAME");//所属银行
 
             JeToUpper();//金额大写
         }

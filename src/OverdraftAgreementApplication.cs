@@ -1152,10 +1152,12 @@ namespace Zalsatix.Deposit.Control
             }
             if (comBoxTZFS.SelectedValue.ToString() == "1")
             {
+                this.txtTZBL.Enabled = true;
                 this.txtTZBL.ReadOnly = false;
             }
             if (this.comBoxTZFS.SelectedValue.ToString() == "2")
             {
+                this.txtTZED.Enabled = true;
                 this.txtTZED.ReadOnly = false;
             }
             this.txtZY.ReadOnly = false;

@@ -1182,6 +1182,7 @@ namespace Zalsatix.Deposit.Control
             this.txtSHXBZH.UseValue = false;
             this.txtSHXBZH.ValidString = "[\'=<>%*()\"]|[-]{2}";
             this.txtSHXBZH.WhereInfo = "";
+            this.txtSHXBZH.BeforeNeedHelp += new Zalsatix.GS.Public.Biz.Control.TextBoxCancelEventHandler(this.txtCRZH_BeforeNeedHelp);
             // 
             // label3
             // 
@@ -1759,13 +1760,10 @@ namespace Zalsatix.Deposit.Control
             strRight = string.Format(strRight, "ZJZH_ZHZ");
             strWherePara += " AND " + strRight;
 
-            // The currency code is cached from the current row on first use and reused after that,
-            // even if a different row is selected later.
-            if (cczhBZBH == string.Empty)
-            {
-                cczhBZBH = ds.Tables[0].Rows[dataMgr.Position]["zjxyb_bzbh"].ToString();
-            }
+            // The currency code is read from the current row each time.
+            cczhBZBH = ds.Tables[0].Rows[dataMgr.Position]["zjxyb_bzbh"].ToString();
             strWherePara += " and zjzh_bzbh='" + cczhBZBH.Replace("'", "''") + "'";
+            txtSHXBZH.WhereInfo = strWherePara;
 		}
 
 		private void ZJNBDQBill_RowSelectChanged(object sender, Zalsatix.GS.Public.Biz.Control.GridEventArgs e)

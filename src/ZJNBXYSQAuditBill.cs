@@ -1939,7 +1939,7 @@ namespace Zalsatix.Deposit.Control
 			if(PubFunctionClient.Current.ExecSQL("select 1 from LSGSCS@YY@ WHERE LSGSCS_MKID='ZJ' AND LSGSCS_HSDW='"+EscapeSql(this.psCurZJJGBH)+
 				"' AND LSGSCS_KEY='ZJ_CLRQYQWRQBTTSF' AND LSGSCS_VALUE='1'").Tables[0].Rows.Count>0)
 			{
-				sqlStr=getRQRQ();
+				sqlStr=getRQRQ().Trim();
 				if(sqlStr.Length>0 && this.txtSQRQ.Text.Replace(".","").CompareTo(sqlStr)>0)
 				{
 					  result=MessageBox.Show("申请日期大于日清日期"+sqlStr+",是否继续保存？","继续保存确认",MessageBoxButtons.YesNoCancel,MessageBoxIcon.Question);
@@ -1967,9 +1967,8 @@ namespace Zalsatix.Deposit.Control
 		}
 		private string getRQRQ()
 		{
-			// When the table has no rows, isnull returns a single space. A single space is
-			// non-empty and sorts below any digit, so every application date compares as later and
-			// triggers the prompt.
+			// When the table has no rows, isnull returns a single space, which the callers trim
+			// away before their length check.
 			string sql="select isnull(min(ZJZHRYEB_RQ),' ') MINRQ from ZJZHRYEB where ZJZHRYEB_JGBH='"+EscapeSql(this.psCurZJJGBH)+"'";
 			System.Data.DataSet ds=PubFunctionClient.Current.ExecSQL(sql);
 			if(ds!=null && ds.Tables[0].Rows.Count>0)
@@ -2190,7 +2189,7 @@ namespace Zalsatix.Deposit.Control
 			if(PubFunctionClient.Current.ExecSQL("select 1 from LSGSCS@YY@ WHERE LSGSCS_MKID='ZJ' AND LSGSCS_HSDW='"+EscapeSql(this.psCurZJJGBH)+
 				"' AND LSGSCS_KEY='ZJ_CLRQYQWRQBTTSF' AND LSGSCS_VALUE='1'").Tables[0].Rows.Count>0)
 			{
-				sqlStr=getRQRQ();
+				sqlStr=getRQRQ().Trim();
 				if(sqlStr.Length>0 && this.txtSQRQ.Text.Replace(".","").CompareTo(sqlStr)>0)
 				{
 					result=MessageBox.Show("申请日期大于日清日期"+sqlStr+",是否继续审核？","继续审核确认",MessageBoxButtons.YesNoCancel,MessageBoxIcon.Question);

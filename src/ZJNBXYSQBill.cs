@@ -1201,7 +1201,7 @@ namespace Zalsatix.Deposit.Control
 			//不能插入比当前日期小的协议申请日期
 			if(PubFunctionClient.Current.ExecSQL("select 1 from LSGSCS@YY@ WHERE LSGSCS_MKID='ZJ' AND LSGSCS_HSDW='"+EscapeSql(psCurZJJGBH)+"' AND LSGSCS_KEY='ZJ_CLRQYQWRQBTTSF' AND LSGSCS_VALUE='1'").Tables[0].Rows.Count>0)
 			{
-				string sRQ = getRQRQ();
+				string sRQ = getRQRQ().Trim();
 				if(sRQ.Length>0)
 				{
 					// Both sides are compared as plain strings in yyyyMMdd form, so ordinal order
@@ -1224,8 +1224,8 @@ namespace Zalsatix.Deposit.Control
 		}
 		private string getRQRQ()
 		{
-			// isnull turns an empty result into a single space. The caller's length check
-			// therefore still passes when no daily balances exist.
+			// isnull turns an empty result into a single space, which the caller trims away before
+			// its length check.
 			string sql= "select isnull(min(ZJZHRYEB_RQ),' ') MINRQ from ZJZHRYEB where ZJZHRYEB_JGBH='"+EscapeSql(psCurZJJGBH)+"'";
 			DataSet ods=PubFunctionClient.Current.ExecSQL(sql);
 			if(ods!=null && ods.Tables[0].Rows.Count>0)

@@ -1236,7 +1236,11 @@ namespace Zalsatix.Deposit.Control
 		private void ZJNBDQBill_CardBind(object sender, Zalsatix.GS.Public.Biz.Control.GridCardEventArgs e)
 		{
 			if (e.Table.Rows.Count <= 0)
+			{
+				// With no agreement listed, the linked-account grid is emptied too.
+				GetBillLR("");
 				return;
+			}
 
 			txtXYBH.BindData("Text", e.Table, "ZJXYB_XYBH");
 			txtDW.BindData("Text", e.Table, "LSBZDW_DWMC");

@@ -937,7 +937,7 @@ namespace Zalsatix.Deposit.Control
             this.chkALL.Size = new System.Drawing.Size(16, 16);
             this.chkALL.TabIndex = 261;
             this.chkALL.Text = "checkBox1";
-            this.chkALL.CheckedChanged += new System.EventHandler(this.chkALL_Click);
+            this.chkALL.Click += new System.EventHandler(this.chkALL_Click);
             // 
             // btnLC
             // 
@@ -1372,8 +1372,8 @@ namespace Zalsatix.Deposit.Control
         }
 
         /// <summary>
-        /// This handler is wired to CheckedChanged, so it also fires when Grid1_MouseUp sets chkALL
-        /// from code.
+        /// Only the user's click on chkALL ticks or clears every row; Grid1_MouseUp setting chkALL
+        /// from code leaves the rows as they are.
         /// </summary>
         private void chkALL_Click(object sender, System.EventArgs e)
         {

@@ -1087,7 +1087,6 @@ namespace Zalsatix.Deposit.Control
 					" left join banks on zjzh_bankID = BankID"+
 					" left join lswbzd on  zjzh_bzbh =lswbzd_bzbh"+
 					" where zjzh_zhnm='"+EscapeSql(cczh)+"'";
-				// If no account matches, the bank box keeps whatever it showed before.
 				if(Zalsatix.GS.Public.Biz.Client.PubFunctionClient.Current.ExecSQL(strSql).Tables[0].Rows.Count>0)
 				{
 					this.txtBank.Text=Zalsatix.GS.Public.Biz.Client.PubFunctionClient.Current.ExecSQL(strSql).Tables[0].Rows[0]["FULLNAME"].ToString();

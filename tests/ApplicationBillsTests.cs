@@ -266,6 +266,28 @@ namespace Zalsatix.Deposit.Tests
         }
 
         [Fact]
+        public void ModifyingARatioAgreementAfterALimitOneWasAddedTakesATypedRatio()
+        {
+            SignIn(centreUser: false);
+            Accounts();
+            Insert("r1", "X01", "05", "01", "0101");
+            Sql("update ZJXYB set ZJXYB_TZFS = '1', ZJXYB_TZBL = 10, ZJXYB_XYZH = 'A1'");
+            var bill = OpenBill<Zalsatix.Deposit.Control.OverdraftAgreementApplication>("05");
+            Click(bill, "btn_Add");
+            Pick(bill, "txtCCZH", "1001");
+            Find<ComboBox>(bill, "comBoxTZFS").SelectedValue = "2";
+            Type(bill, "txtTZED", "500");
+            Click(bill, "btn_Save");
+            Assert.Equal("保存成功！", Messages.Last());
+            var grid = Find<DataGridEx>(bill, "grid1");
+            grid.CurrentRowIndex = ((DataTable)grid.DataSource).Rows.IndexOf(((DataTable)grid.DataSource).Select("zjxyb_nm = 'r1'")[0]);
+            Pump();
+            Assert.Equal("X01", Text(bill, "txtXYBH"));
+            Click(bill, "btnModify");
+            Assert.True(Find<TextBoxEx>(bill, "txtTZBL").Enabled);
+        }
+
+        [Fact]
         public void LinkedAccountsFollowTheSelectedAgreementAndAreReplacedOnSave()
         {
             SignIn(centreUser: false);

@@ -120,6 +120,8 @@ namespace Zalsatix.Deposit.Tests
         public void Internal03ModifySavesDatesRateAndRemarkThenAudits()
         {
             SignInAuditor();
+            // the daily-clearing check is on, and no daily balance is recorded: no date to ask about
+            Sql("insert into LSGSCS values ('ZJ', '01', 'ZJ_CLRQYQWRQBTTSF', '1')");
             Agreement("n1", "03", "02");
             TopListBottomCard bill = OpenBill("03");
             Assert.Equal("内部协定协议审核", bill.Text);
@@ -141,6 +143,7 @@ namespace Zalsatix.Deposit.Tests
             row = Stored("n1");
             Assert.Equal(new object[] { "04", "张三", Today }, new[] { row[0], row[1], row[2] });
             Assert.False(Find<Button>(bill, "btnSH").Enabled);
+            Assert.DoesNotContain(Messages, m => m.StartsWith("申请日期大于日清日期"));
         }
 
         [Fact]
@@ -148,9 +151,17 @@ namespace Zalsatix.Deposit.Tests
         {
             SignInAuditor();
             Sql("insert into ZJLVDC values ('L1', '活期浮动', 0.0035, null), ('L2', '已停用', 0.01, '20200101')");
+            Sql("insert into BANKS values ('B1', '工商银行'), ('B2', '建设银行')");
+            Sql("update ZJZH set zjzh_bankID = case ZJZH_ZHNM when 'A1' then 'B1' else 'B2' end");
             Agreement("n1", "04", "03");
+            Agreement("n2", "04", "03");
+            Sql("update ZJXYB set ZJXYB_XYZH = 'A2' where zjxyb_nm = 'n2'");
             TopListBottomCard bill = OpenBill("04");
             Assert.Equal("银行协定协议审核", bill.Text);
+            Assert.Equal("工商银行", Find<TextBoxEx>(bill, "txtBank").Text);
+            Select(bill, 1);
+            Assert.Equal("建设银行", Find<TextBoxEx>(bill, "txtBank").Text);
+            Select(bill, 0);
             Click(bill, "修改(&M)");
             Find<RadioButtonList>(bill, "rbJXFS").RadioValue = "1";
             HelpPicks.Enqueue("L1");
@@ -261,6 +272,26 @@ namespace Zalsatix.Deposit.Tests
             Assert.Equal("零元整", Find<TextBoxEx>(bill, "txtXBJeUpper").Text);
             Select(bill, 1);
             Assert.Equal("叁佰元整", Find<TextBoxEx>(bill, "txtXBJeUpper").Text);
+        }
+
+        [Fact]
+        public void TransferAuditOffersTheSweepAccountsOfTheUnitCentreKindAndTheRowsCurrency()
+        {
+            SignInAuditor();
+            Sql("insert into ZJYWZH values ('013', '1', '1', '10')");
+            Sql("insert into ZJZH (ZJZH_ZHNM, ZJZH_ZHBH, zjzh_bzbh, ZJZH_NWBZ, ZJZH_DWBH, ZJZH_JGBH, ZJZH_LXBH) values ('S1', '3001', 'RMB', '0', '0101', '01', '10')," +
+                " ('S2', '3002', 'USD', '0', '0101', '01', '10'), ('S3', '3003', 'RMB', '0', '0101', '01', '20'), ('S4', '3004', 'RMB', '0', '0102', '01', '10')");
+            Agreement("n1", "07", "03");
+            Agreement("n2", "07", "03");
+            Sql("update ZJXYB set ZJXYB_BZBH = case zjxyb_nm when 'n1' then 'RMB' else 'USD' end");
+            TopListBottomCard bill = OpenBill("07");
+            Click(bill, "修改(&M)");
+            Find<TextHelp>(bill, "txtSHXBZH").ShowHelp();
+            Assert.Equal(new[] { "3001" }, HelpLists.Last());
+            Select(bill, 1);
+            Click(bill, "修改(&M)");
+            Find<TextHelp>(bill, "txtSHXBZH").ShowHelp();
+            Assert.Equal(new[] { "3002" }, HelpLists.Last());
         }
 
         [Fact]

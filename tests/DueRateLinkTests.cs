@@ -150,7 +150,12 @@ namespace Zalsatix.Deposit.Tests
             var grid = Find<DataGridEx>(form, "Grid1");
             Assert.Equal(new[] { "XYR1", "XYR2" }, Column(grid, "ZJXYB_XYBH"));
 
-            Click(grid, 1, 0);
+            var all = Find<CheckBox>(form, "chkALL");
+            Raise(all, "OnClick", EventArgs.Empty);
+            Assert.Equal(new[] { "True", "True" }, Column(grid, "Check"));
+            // unticking a row clears the select-all box and leaves the other row ticked
+            Click(grid, 0, 0);
+            Assert.False(all.Checked);
             Assert.Equal(new[] { "False", "True" }, Column(grid, "Check"));
             Find<TextBoxEx>(form, "txtMBZ").Text = "2.5";
             Find<Button>(form, "btnOK").PerformClick();

@@ -34,6 +34,8 @@ namespace Zalsatix.Deposit.Tests
         {
             SignIn(centreUser: true);
             Accounts();
+            // the daily-clearing check is on, and no daily balance is recorded: no date to ask about
+            Sql("insert into LSGSCS values ('ZJ', '01', 'ZJ_CLRQYQWRQBTTSF', '1')");
             ZJNBXYSQBill bill = OpenBill();
             string number = Find<TextBoxEx>(bill, "txtXYBH").Text;
             Assert.Equal("0101010001", number);
@@ -79,6 +81,7 @@ namespace Zalsatix.Deposit.Tests
             var submitted = Rows("select zjxyb_xyzt, ZJXYB_BZ01 from ZJXYB").Rows[0];
             Assert.Equal("02", submitted[0]);
             Assert.Equal(Rows("select WORKFLOW_ID from WORKFLOW").Rows[0][0].ToString(), submitted[1]);
+            Assert.DoesNotContain(Messages, m => m.StartsWith("申请日期大于日清日期"));
             bill.Close();
         }
     

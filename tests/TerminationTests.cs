@@ -168,6 +168,11 @@ namespace Zalsatix.Deposit.Tests
             Assert.Equal(new[] { "1003 结算户三" }, linked());
             Select(bill, 1);
             Assert.Equal(new[] { "1002 结算户二" }, linked());
+            // after the last one, no linked account is left under the empty card
+            Terminate(bill);
+            Terminate(bill);
+            Assert.Empty(Keys(bill));
+            Assert.Empty(linked());
         }
 
         [Fact]
